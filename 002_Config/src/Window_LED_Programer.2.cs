@@ -40,7 +40,7 @@ namespace Config
                 if (this.nout == 2)
                 {
                     this.Iset2.Value = (Convert.ToDecimal(def_I_buf[1, (int)this.selected_model % 1000]));
-                    this.maxpo1.Value = (decimal)(ed_P); 
+                    this.maxpo2.Value = (decimal)(ed_P);
                 }
                 else if (this.nout == 3)
                 {
@@ -134,7 +134,7 @@ namespace Config
                         tb_adjustUk3.Text = "1200";
                         tb_adjustUk2.Text = "800";
                         tb_adjustUk1.Text = "400";
-                        if (this.CurrentPWM[this.selected_model, 1] != 0)
+                        if (this.VoltAdjust[this.selected_model, 1] != 0)
                         {
                             tb_adjustUk10.Text = Convert.ToString(this.VoltAdjust[this.selected_model, 10]);
                             tb_adjustUk9.Text = Convert.ToString(this.VoltAdjust[this.selected_model, 9]);

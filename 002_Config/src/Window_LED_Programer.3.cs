@@ -3,15 +3,9 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using OBIDISC4NET.ISO15693;
-using OBIDISC4NET.LF;
 using System.Threading;
-using USBClassLibrary;
-using CyUSB;
-using OBIDISC4NET.HF;
 using System.Diagnostics.Eventing.Reader;
 using System.Drawing.Imaging;
-using Config.Properties;
 using System.Resources;
 using static Config.Window_LED_Programer;
 

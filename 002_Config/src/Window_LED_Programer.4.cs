@@ -2,15 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
-using DALLEVEX_ALREVIK_NFC;
-using OBID.Mif.Net;
-using OBID.Mif;
-using OBID.Common;
-using WindowsFormsApplication1;
-using OBID.HF.A.Net;
-using OBID.HF.A;
-using OBID.HF.Common.Net;
-using OBID.HF.Common;
 using System.Threading;
 
 

@@ -5,8 +5,6 @@ using System.Threading.Tasks;
 using System.IO.Ports;
 using System.Diagnostics;
 
-using OBIDISC4NET_API;
-using setup_api;
 
 namespace Config
 {

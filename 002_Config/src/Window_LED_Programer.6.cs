@@ -6,7 +6,6 @@ using System.Resources;
 using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using USBClassLibrary;
 
 namespace Config
 {
@@ -147,11 +146,11 @@ namespace Config
 			this.chart_GSBC.ChartAreas[0].AxisX.LabelStyle.ForeColor = Color.DimGray;
 			this.chart_GSBC.ChartAreas[0].AxisX.LabelStyle.IsEndLabelVisible = true;
 			this.chart_GSBC.Series[0].BackGradientStyle = GradientStyle.TopBottom;
-			if (Window_LED_Programer.bOsramver)
+			if (this.bOsramver)
 			{
 				this.chart_GSBC.Series[0].Color = Color.FromArgb(byte.MaxValue, 128, 0);
 			}
-			else if (Window_LED_Programer.bJALROTRA)
+			else if (this.bJALROTRA)
 			{
 				this.chart_GSBC.Series[0].Color = Color.FromArgb(6, 152, 214);
 			}
@@ -187,15 +186,15 @@ namespace Config
 
 		private void pictureBox3_Click(object sender, EventArgs e)
 		{
-			if (Window_LED_Programer.flag_name == 0)
+			if (this.flag_name == 0)
 			{
-				Window_LED_Programer.flag_name = 1;
+				this.flag_name = 1;
 			}
-			else if (Window_LED_Programer.flag_name == 2)
+			else if (this.flag_name == 2)
 			{
-				Window_LED_Programer.flag_name = 3;
+				this.flag_name = 3;
 			}
-			else if (Window_LED_Programer.flag_name == 4)
+			else if (this.flag_name == 4)
 			{
 				if (this.Label_name1.Text == "")
 				{
@@ -205,9 +204,9 @@ namespace Config
 				{
 					this.Label_name1.Text = "";
 				}
-				Window_LED_Programer.flag_name = 0;
+				this.flag_name = 0;
 			}
-			Window_LED_Programer.time1_name_count = 0;
+			this.time1_name_count = 0;
 		}
 
 		/// <summary>
@@ -223,12 +222,12 @@ namespace Config
 			}
 			catch (Exception ex)
 			{
-				this.textBox_Max_I.Text = Convert.ToString(Window_LED_Programer.ed_I);
+				this.textBox_Max_I.Text = Convert.ToString(this.ed_I);
 				MessageBox.Show(ex.Message);
 			}
-			if (current > Window_LED_Programer.ed_I)
+			if (current > this.ed_I)
 			{
-				if (Window_LED_Programer.flag_language == 0)
+				if (this.flag_language == 0)
 				{
 					MessageBox.Show("Error:Constant current > Max current");
 				}
@@ -242,7 +241,7 @@ namespace Config
 				this.tabPage1.Refresh();
 			}
 			// The change flag is set even when the value was rejected.
-			Window_LED_Programer.flag_GSBC_change = 1;
+			this.flag_GSBC_change = 1;
 		}
 
 		/// <summary>
@@ -253,43 +252,43 @@ namespace Config
 		{
 			// Percent of rated current at which constant power begins. For example, ed_P = 100,
 			// ed_U = 50 and ed_I = 4000 gives 100/50 = 2 A, then 2/4 × 100 = 50.
-			ushort powerLimitX = (ushort)(Window_LED_Programer.ed_P / Window_LED_Programer.ed_U / (Window_LED_Programer.ed_I / 1000f) * 100f);
+			ushort powerLimitX = (ushort)(this.ed_P / this.ed_U / (this.ed_I / 1000f) * 100f);
 			// Set current as a percent of rated current, rounded. For example, I_set = 1400 with
 			// ed_I = 4000 gives 35.5, which becomes 35.
-			int setX = (int)((ushort)(Window_LED_Programer.I_set / Window_LED_Programer.ed_I * 100f + 0.5));
+			int setX = (int)((ushort)(this.I_set / this.ed_I * 100f + 0.5));
 			// Voltage available at I_set under the power limit. For example, 100 W at 1.4 A gives
 			// 71.4, which becomes 71.
-			int setY = (int)((ushort)((float)Window_LED_Programer.ed_P / (Window_LED_Programer.I_set / 1000f) + 0.5));
-			Point minRatedPoint = new Point((int)Window_LED_Programer.P_min_value, (int)((ushort)Window_LED_Programer.ed_U));
-			Point minLowPoint = new Point((int)Window_LED_Programer.P_min_value, (int)((ushort)Window_LED_Programer.zx_U));
-			Point powerStartPoint = new Point((int)powerLimitX, (int)((ushort)Window_LED_Programer.ed_U));
-			Point maxLowPoint = new Point(100, (int)((ushort)Window_LED_Programer.zx_U));
+			int setY = (int)((ushort)((float)this.ed_P / (this.I_set / 1000f) + 0.5));
+			Point minRatedPoint = new Point((int)this.P_min_value, (int)((ushort)this.ed_U));
+			Point minLowPoint = new Point((int)this.P_min_value, (int)((ushort)this.zx_U));
+			Point powerStartPoint = new Point((int)powerLimitX, (int)((ushort)this.ed_U));
+			Point maxLowPoint = new Point(100, (int)((ushort)this.zx_U));
 			// Voltage at 100 % current under the power limit. With the numbers above this is 100 /
 			// 4 = 25.
-			Point powerEndPoint = new Point(100, (int)((ushort)(Window_LED_Programer.ed_P / (Window_LED_Programer.ed_I / 1000f))));
+			Point powerEndPoint = new Point(100, (int)((ushort)(this.ed_P / (this.ed_I / 1000f))));
 			Point areaStart;
 			Point areaTop;
 			Point areaBottom;
 			// The shaded area is capped at ed_U when I_set falls in the flat part of the window.
 			// Past powerLimitX it is capped at the lower power-limited voltage setY. Below
 			// P_min_value it collapses to a vertical line at P_min_value.
-			if (setX <= (int)powerLimitX && setX >= (int)Window_LED_Programer.P_min_value)
+			if (setX <= (int)powerLimitX && setX >= (int)this.P_min_value)
 			{
-				areaStart = new Point((int)Window_LED_Programer.P_min_value, (int)((ushort)Window_LED_Programer.ed_U));
-				areaTop = new Point(setX, (int)((ushort)Window_LED_Programer.ed_U));
-				areaBottom = new Point(setX, (int)((ushort)Window_LED_Programer.zx_U));
+				areaStart = new Point((int)this.P_min_value, (int)((ushort)this.ed_U));
+				areaTop = new Point(setX, (int)((ushort)this.ed_U));
+				areaBottom = new Point(setX, (int)((ushort)this.zx_U));
 			}
 			else if (setX > (int)powerLimitX)
 			{
-				areaStart = new Point((int)Window_LED_Programer.P_min_value, setY);
+				areaStart = new Point((int)this.P_min_value, setY);
 				areaTop = new Point(setX, setY);
-				areaBottom = new Point(setX, (int)((ushort)Window_LED_Programer.zx_U));
+				areaBottom = new Point(setX, (int)((ushort)this.zx_U));
 			}
 			else
 			{
-				areaStart = new Point((int)Window_LED_Programer.P_min_value, (int)((ushort)Window_LED_Programer.ed_U));
-				areaTop = new Point((int)Window_LED_Programer.P_min_value, (int)((ushort)Window_LED_Programer.ed_U));
-				areaBottom = new Point((int)Window_LED_Programer.P_min_value, (int)((ushort)Window_LED_Programer.zx_U));
+				areaStart = new Point((int)this.P_min_value, (int)((ushort)this.ed_U));
+				areaTop = new Point((int)this.P_min_value, (int)((ushort)this.ed_U));
+				areaBottom = new Point((int)this.P_min_value, (int)((ushort)this.zx_U));
 			}
 			// The power-limit hyperbola is approximated by up to 3 intermediate points. A span
 			// under 4 uses span − 1 unit steps. A span of 0 or less gives no intermediate points,
@@ -312,7 +311,7 @@ namespace Config
 			while (i < stepCount)
 			{
 				curvePoints[i].X = powerStartPoint.X + step * (i + 1);
-				curvePoints[i].Y = (int)(Window_LED_Programer.ed_P / (Window_LED_Programer.ed_I * (float)curvePoints[i].X / 100f / 1000f) + 0.5);
+				curvePoints[i].Y = (int)(this.ed_P / (this.ed_I * (float)curvePoints[i].X / 100f / 1000f) + 0.5);
 				i++;
 			}
 			// Neighbouring points that round to the same voltage are merged. Each merge shifts the
@@ -354,12 +353,12 @@ namespace Config
 				this.chart_UI.Series[1].Points.AddXY((double)curvePoints[l].X, (double)curvePoints[l].Y);
 			}
 			this.chart_UI.Series[1].Points.AddXY((double)powerEndPoint.X, (double)powerEndPoint.Y);
-			if (Window_LED_Programer.bOsramver)
+			if (this.bOsramver)
 			{
 				this.chart_UI.Series[2].Color = Color.Orange;
 				this.chart_UI.Series[5].LabelForeColor = Color.Orange;
 			}
-			else if (Window_LED_Programer.bJALROTRA)
+			else if (this.bJALROTRA)
 			{
 				this.chart_UI.Series[2].Color = Color.FromArgb(6, 152, 214);
 				this.chart_UI.Series[5].LabelForeColor = Color.FromArgb(6, 152, 214);
@@ -384,12 +383,12 @@ namespace Config
 			this.chart_UI.Series[5].Points.AddXY((double)areaTop.X, (double)areaTop.Y);
 			// Series 5 marks the top-right corner of the shaded area and shows I_set in mA as its
 			// label.
-			this.chart_UI.Series[5].Points[0].Label = string.Format("(#VALYV max, {0:G}mA)", (ushort)Window_LED_Programer.I_set);
+			this.chart_UI.Series[5].Points[0].Label = string.Format("(#VALYV max, {0:G}mA)", (ushort)this.I_set);
 		}
 
 		private void tabPage1_Paint(object sender, PaintEventArgs e)
 		{
-			Window_LED_Programer.flag_count_paint_tabPage1 = 2;
+			this.flag_count_paint_tabPage1 = 2;
 		}
 
 		private void label_text_IUP_TextChanged(object sender, EventArgs e)
@@ -410,15 +409,15 @@ namespace Config
 		{
 			try
 			{
-				Window_LED_Programer.I_max = Window_LED_Programer.ed_I;
+				this.I_max = this.ed_I;
 			}
 			catch (Exception ex)
 			{
-				Window_LED_Programer.I_max = 1000f;
+				this.I_max = 1000f;
 				Console.WriteLine(ex.Message);
 			}
 			this.tabPage1.Refresh();
-			Window_LED_Programer.flag_GSBC_change = 1;
+			this.flag_GSBC_change = 1;
 		}
 
 		/// <summary>
@@ -429,18 +428,18 @@ namespace Config
 		{
 			try
 			{
-				Window_LED_Programer.P_min_value = Convert.ToByte(this.textBox_min_value.Text);
-				if (Window_LED_Programer.P_min_value > 50)
+				this.P_min_value = Convert.ToByte(this.textBox_min_value.Text);
+				if (this.P_min_value > 50)
 				{
-					this.textBox_min_value.Text = Convert.ToString(Window_LED_Programer.min_I_out_buf[(int)Window_LED_Programer.selected_series, (int)Window_LED_Programer.selected_model]);
-					Window_LED_Programer.P_min_value = Window_LED_Programer.min_I_out_buf[(int)Window_LED_Programer.selected_series, (int)Window_LED_Programer.selected_model];
+					this.textBox_min_value.Text = Convert.ToString(this.min_I_out_buf[(int)this.selected_series, (int)this.selected_model]);
+					this.P_min_value = this.min_I_out_buf[(int)this.selected_series, (int)this.selected_model];
 				}
 			}
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message);
-				this.textBox_min_value.Text = Convert.ToString(Window_LED_Programer.min_I_out_buf[(int)Window_LED_Programer.selected_series, (int)Window_LED_Programer.selected_model]);
-				Window_LED_Programer.P_min_value = Window_LED_Programer.min_I_out_buf[(int)Window_LED_Programer.selected_series, (int)Window_LED_Programer.selected_model];
+				this.textBox_min_value.Text = Convert.ToString(this.min_I_out_buf[(int)this.selected_series, (int)this.selected_model]);
+				this.P_min_value = this.min_I_out_buf[(int)this.selected_series, (int)this.selected_model];
 			}
 			this.Update_dim_curve();
 		}
@@ -454,26 +453,26 @@ namespace Config
 		{
 			try
 			{
-				Window_LED_Programer.P_off_value = Convert.ToByte(this.textBox_off_value.Text);
-				Window_LED_Programer.P_on_value = Convert.ToByte(this.textBox_on_value.Text);
-				if (Window_LED_Programer.P_off_value > 50 || Window_LED_Programer.P_off_value < 1)
+				this.P_off_value = Convert.ToByte(this.textBox_off_value.Text);
+				this.P_on_value = Convert.ToByte(this.textBox_on_value.Text);
+				if (this.P_off_value > 50 || this.P_off_value < 1)
 				{
-					this.textBox_off_value.Text = Convert.ToString(Window_LED_Programer.off_I_buf[(int)Window_LED_Programer.selected_series, (int)Window_LED_Programer.selected_model]);
-					Window_LED_Programer.P_off_value = Window_LED_Programer.off_I_buf[(int)Window_LED_Programer.selected_series, (int)Window_LED_Programer.selected_model];
+					this.textBox_off_value.Text = Convert.ToString(this.off_I_buf[(int)this.selected_series, (int)this.selected_model]);
+					this.P_off_value = this.off_I_buf[(int)this.selected_series, (int)this.selected_model];
 				}
 				// The second half of this condition is the same as on − off < 2 when off < on.
 				// Together with the first half, it means on − off must be 2 or more.
-				if ((int)Window_LED_Programer.P_off_value >= (int)Window_LED_Programer.P_on_value || ((int)Window_LED_Programer.P_off_value < (int)Window_LED_Programer.P_on_value && (int)(Window_LED_Programer.P_on_value - Window_LED_Programer.P_off_value) < 2))
+				if ((int)this.P_off_value >= (int)this.P_on_value || ((int)this.P_off_value < (int)this.P_on_value && (int)(this.P_on_value - this.P_off_value) < 2))
 				{
-					Window_LED_Programer.P_on_value = (byte)(Window_LED_Programer.P_off_value + 2);
-					this.textBox_on_value.Text = Convert.ToString(Window_LED_Programer.P_on_value);
+					this.P_on_value = (byte)(this.P_off_value + 2);
+					this.textBox_on_value.Text = Convert.ToString(this.P_on_value);
 				}
 			}
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message);
-				this.textBox_off_value.Text = Convert.ToString(Window_LED_Programer.off_I_buf[(int)Window_LED_Programer.selected_series, (int)Window_LED_Programer.selected_model]);
-				Window_LED_Programer.P_off_value = Window_LED_Programer.off_I_buf[(int)Window_LED_Programer.selected_series, (int)Window_LED_Programer.selected_model];
+				this.textBox_off_value.Text = Convert.ToString(this.off_I_buf[(int)this.selected_series, (int)this.selected_model]);
+				this.P_off_value = this.off_I_buf[(int)this.selected_series, (int)this.selected_model];
 			}
 			this.Update_dim_curve();
 		}
@@ -482,26 +481,26 @@ namespace Config
 		{
 			try
 			{
-				Window_LED_Programer.P_on_value = Convert.ToByte(this.textBox_on_value.Text);
-				Window_LED_Programer.P_off_value = Convert.ToByte(this.textBox_off_value.Text);
+				this.P_on_value = Convert.ToByte(this.textBox_on_value.Text);
+				this.P_off_value = Convert.ToByte(this.textBox_off_value.Text);
 				// If the on value is changed here, on can be pushed up by the off check below. Off
 				// is never adjusted from this handler.
-				if (Window_LED_Programer.P_on_value > 52 || Window_LED_Programer.P_on_value < 3)
+				if (this.P_on_value > 52 || this.P_on_value < 3)
 				{
-					this.textBox_on_value.Text = Convert.ToString(Window_LED_Programer.on_I_buf[(int)Window_LED_Programer.selected_series, (int)Window_LED_Programer.selected_model]);
-					Window_LED_Programer.P_on_value = Window_LED_Programer.on_I_buf[(int)Window_LED_Programer.selected_series, (int)Window_LED_Programer.selected_model];
+					this.textBox_on_value.Text = Convert.ToString(this.on_I_buf[(int)this.selected_series, (int)this.selected_model]);
+					this.P_on_value = this.on_I_buf[(int)this.selected_series, (int)this.selected_model];
 				}
-				if ((int)Window_LED_Programer.P_off_value >= (int)Window_LED_Programer.P_on_value || ((int)Window_LED_Programer.P_off_value < (int)Window_LED_Programer.P_on_value && (int)(Window_LED_Programer.P_on_value - Window_LED_Programer.P_off_value) < 2))
+				if ((int)this.P_off_value >= (int)this.P_on_value || ((int)this.P_off_value < (int)this.P_on_value && (int)(this.P_on_value - this.P_off_value) < 2))
 				{
-					Window_LED_Programer.P_on_value = (byte)(Window_LED_Programer.P_off_value + 2);
-					this.textBox_on_value.Text = Convert.ToString(Window_LED_Programer.P_on_value);
+					this.P_on_value = (byte)(this.P_off_value + 2);
+					this.textBox_on_value.Text = Convert.ToString(this.P_on_value);
 				}
 			}
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message);
-				this.textBox_on_value.Text = Convert.ToString(Window_LED_Programer.on_I_buf[(int)Window_LED_Programer.selected_series, (int)Window_LED_Programer.selected_model]);
-				Window_LED_Programer.P_on_value = Window_LED_Programer.on_I_buf[(int)Window_LED_Programer.selected_series, (int)Window_LED_Programer.selected_model];
+				this.textBox_on_value.Text = Convert.ToString(this.on_I_buf[(int)this.selected_series, (int)this.selected_model]);
+				this.P_on_value = this.on_I_buf[(int)this.selected_series, (int)this.selected_model];
 			}
 			this.Update_dim_curve();
 		}
@@ -520,36 +519,36 @@ namespace Config
 		{
 			try
 			{
-				if (Window_LED_Programer.bOsramver || Window_LED_Programer.bMOSOSVIPVer || Window_LED_Programer.bJALROTRA)
+				if (this.bOsramver || this.bMOSOSVIPVer || this.bJALROTRA)
 				{
 					byte otpInput = Convert.ToByte(this.textBox_OTP.Text);
-					if (otpInput >= Window_LED_Programer.OTPSpecTc)
+					if (otpInput >= this.OTPSpecTc)
 					{
-						this.textBox_OTP.Text = Convert.ToString(Window_LED_Programer.OTPSpecTc);
+						this.textBox_OTP.Text = Convert.ToString(this.OTPSpecTc);
 						// The default table is indexed by selected_model % 1000. The box is reset
 						// to OTPSpecTc and OTPSetTcX is derived back from the default by taking
 						// away the same two offsets.
-						Window_LED_Programer.Value_OTP = Window_LED_Programer.otp_buf[1, Window_LED_Programer.selected_model % 1000];
-						Window_LED_Programer.OTPSetTcX = (byte)(Window_LED_Programer.Value_OTP - Window_LED_Programer.DeltaTC - Window_LED_Programer.DeltaOTP);
+						this.Value_OTP = this.otp_buf[1, this.selected_model % 1000];
+						this.OTPSetTcX = (byte)(this.Value_OTP - this.DeltaTC - this.DeltaOTP);
 					}
 					else
 					{
 						// This byte sum wraps above 255. A wrapped result then falls into the
 						// range check below.
-						Window_LED_Programer.Value_OTP = (byte)(otpInput + Window_LED_Programer.DeltaTC + Window_LED_Programer.DeltaOTP);
+						this.Value_OTP = (byte)(otpInput + this.DeltaTC + this.DeltaOTP);
 					}
 				}
 				else
 				{
-					Window_LED_Programer.Value_OTP = Convert.ToByte(this.textBox_OTP.Text);
+					this.Value_OTP = Convert.ToByte(this.textBox_OTP.Text);
 				}
-				if (Window_LED_Programer.Value_OTP > 120 || Window_LED_Programer.Value_OTP < 50)
+				if (this.Value_OTP > 120 || this.Value_OTP < 50)
 				{
-					Window_LED_Programer.Value_OTP = Window_LED_Programer.otp_buf[1, Window_LED_Programer.selected_model % 1000];
-					if (Window_LED_Programer.bOsramver || Window_LED_Programer.bMOSOSVIPVer || Window_LED_Programer.bJALROTRA)
+					this.Value_OTP = this.otp_buf[1, this.selected_model % 1000];
+					if (this.bOsramver || this.bMOSOSVIPVer || this.bJALROTRA)
 					{
-						this.textBox_OTP.Text = Convert.ToString(Window_LED_Programer.OTPSpecTc);
-						Window_LED_Programer.OTPSetTcX = (byte)(Window_LED_Programer.Value_OTP - Window_LED_Programer.DeltaTC - Window_LED_Programer.DeltaOTP);
+						this.textBox_OTP.Text = Convert.ToString(this.OTPSpecTc);
+						this.OTPSetTcX = (byte)(this.Value_OTP - this.DeltaTC - this.DeltaOTP);
 					}
 					else
 					{
@@ -562,7 +561,7 @@ namespace Config
 				// Text that does not parse always resets to 90 for every variant, without applying
 				// the Tc offsets.
 				this.textBox_OTP.Text = "90";
-				Window_LED_Programer.Value_OTP = 90;
+				this.Value_OTP = 90;
 				MessageBox.Show(ex.Message);
 			}
 		}
@@ -690,7 +689,7 @@ namespace Config
 			this.autoSet.Visible = false;
 			this.autoSet.Checked = false;
 			// The input-parameter group is shown only when bProduceOrUser is 1.
-			if (Window_LED_Programer.bProduceOrUser == 1)
+			if (this.bProduceOrUser == 1)
 			{
 				this.gb_inputpara.Visible = true;
 			}
@@ -802,7 +801,7 @@ namespace Config
 			{
 				if (!this.serialPort.IsOpen)
 				{
-					if (Window_LED_Programer.flag_language == 0)
+					if (this.flag_language == 0)
 					{
 						this.richTextBox1.Text = "Disconnected";
 						MessageBox.Show("COM is closed,please reconnect.");
@@ -835,16 +834,16 @@ namespace Config
 							// leftover bytes.
 							this.serialPort.DiscardInBuffer();
 						}
-						this.send_long = 8U;
+						this.send_long = 8;
 						this.serialPort.Write(command, 0, (int)this.send_long);
-						Window_LED_Programer.time1_count = 0U;
+						this.time1_count = 0U;
 						// The reply is then handled elsewhere in state 12. It expects read_long
 						// bytes, with time1_count reset as the start of the read_time_out window.
 						this.flag_send = 12;
-						this.read_long = 40U;
-						this.read_num_now = 0U;
-						this.command_byte = 6U;
-						this.read_time_out = 20U;
+						this.read_long = 40;
+						this.read_num_now = 0;
+						this.command_byte = 6;
+						this.read_time_out = 20;
 						return;
 					}
 				}

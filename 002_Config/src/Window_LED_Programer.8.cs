@@ -10,8 +10,6 @@ using System.IO.Ports;
 using System.Media;
 using System.Resources;
 using System.Drawing.Drawing2D;
-using OBIDISC4NET_API;
-using USB_CLASS_LIBRARY;
 
 namespace Config
 {

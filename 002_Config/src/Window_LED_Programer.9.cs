@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using FEDM.Core;
 using FEDM.Core.TagHandler;
-using FEDM.Core.Utility;
 using System.Diagnostics;
 using System.Threading;
 using USBClassLibrary;

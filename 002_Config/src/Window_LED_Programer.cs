@@ -7,18 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 
 using FEDM.Core;
-using FEDM.Core.DinProtocol;
-using FEDM.Core.EpcProtocol;
-using FEDM.Core.ISO14443Common;
-using FEDM.Core.ISO15693Common;
 using FEDM.Core.TagHandler;
-using FEDM.Core.Tel;
-using FEDM.Core.TelTypes;
-using FEDM.Core.Tools;
-using FEDM.Desktop;
-using FEDM.Desktop.Communicator;
-using FEDM.Desktop.TagHandler;
-using MyDevFeigReader;
 using USBClassLibrary;
 
 namespace Config
@@ -95,6 +84,59 @@ namespace Config
         public Byte NFCtype = 0;
         private string time_now;
         public enum_state sta_setAll;
+        private System.Resources.ResourceManager MfRs;
+        public byte flag_language;//0:en_US,1:zh_CN
+        public bool bOsramver, bACUITY, bDeltaVer, bVSVer, bMOSOSVIPVer, bJALROTRA, bSYROVIOEurope;
+        /// <summary>
+        /// 1 = production (calibration pages and writes), 2 = no model tool tip, else user.
+        /// </summary>
+        public byte bProduceOrUser;
+        public byte DeltaTC, DeltaOTP, OTPSpecTc = 100, OTPSetTcX, Value_OTP;
+        public ushort selected_model;
+        public ushort selected_series = 1;
+        public ushort series_count;
+        public ushort[] model_count = new ushort[MAXSERIES];
+        public float[,] max_P_buf = new float[MAXSERIES, MAXMODEL], max_U_buf = new float[MAXSERIES, MAXMODEL], max_I_buf = new float[MAXSERIES, MAXMODEL];
+        public float[,] min_U_buf = new float[MAXSERIES, MAXMODEL], def_I_buf = new float[MAXSERIES, MAXMODEL];
+        public byte[,] min_I_out_buf = new byte[MAXSERIES, MAXMODEL], off_I_buf = new byte[MAXSERIES, MAXMODEL], on_I_buf = new byte[MAXSERIES, MAXMODEL];
+        public byte[,] otp_buf = new byte[MAXSERIES, MAXMODEL], off_or_no = new byte[MAXSERIES, MAXMODEL], nout_buf = new byte[MAXSERIES, MAXMODEL];
+        public UInt64[,] jobs_buf = new UInt64[MAXSERIES, MAXMODEL], jobs_UI_buf = new UInt64[MAXSERIES, MAXMODEL];
+        public ushort[,] protectpara_buf = new ushort[MAXSERIES, MAXMODEL];
+        public ushort[,] CurrentPWM = new ushort[MAXMODEL, 12], VoltAdjust = new ushort[MAXMODEL, 11];
+        public ushort[,] AdjustIok = new ushort[MAXMODEL, 11], AdjustDimLine = new ushort[MAXMODEL, 12];
+        public string[] model_name = new string[MAXMODEL];
+        public UInt64 Jobs, Jobs_UI;
+        public byte nout = 1, nout_out_volt;
+        public byte[] byte_IP = new byte[15], byte_KH = new byte[15];
+        public byte P_min_value, P_off_value, P_on_value;
+        public float I_set, I_max;
+        public ushort I_set_16_data;
+        public uint driver_model, u32ProgramTimes;
+        public byte flag_GSBC_change, flag_count_paint_tabPage1, flag_count_paint_time_curve;
+        public bool promptOrNot = true;
+        public int click_form_flag, click_form_count;
+        public System.Collections.ArrayList Lth = new System.Collections.ArrayList(), Ltr = new System.Collections.ArrayList();
+        public uint time1_count;
+        public int configure_count, cmd_count;
+        public bool flag_configure_all;
+        private COMMINTERFACE cfgINTERFACE = COMMINTERFACE.INT_NONE;
+        public const byte frame_long = 8;
+        public byte[] read_buf = new byte[256];
+        public byte[] read_byte = new byte[512];
+        public byte[] GBUF = new byte[256], RBUF = new byte[256];
+        public byte[] nfc_wrbuf = new byte[512];
+        public uint nfc_wrbuflen;
+        public byte[] bin_buf = new byte[1024];
+        public UInt32 bin_offset;
+        public byte[] reserveUid = new byte[8];
+        public bool bHidOn, bOnupd;
+        public int ACC;
+        private Stream binStr;
+        private List<PortNfc> lnfc = new List<PortNfc>();
+        private readonly uint[] FEIGPID = { 0x0003, 0x0003, 0x0003 };
+        private ReaderModule NFCReader;
+        private CyUSB.USBDeviceList usbDevices;
+        private CyUSB.CyHidDevice myHidDevice;
         #region Form元件
         /// <summary>
         /// 必要的设计器变量。
