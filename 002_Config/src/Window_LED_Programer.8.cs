@@ -4114,7 +4114,6 @@ namespace Config
             // toolTip1
             // 
             this.toolTip1.AutoPopDelay = 30000;
-            this.toolTip1.BackColor = System.Drawing.Color.Transparent;
             this.toolTip1.InitialDelay = 500;
             this.toolTip1.IsBalloon = true;
             this.toolTip1.ReshowDelay = 100;
@@ -4124,7 +4123,6 @@ namespace Config
             // toolTip2
             // 
             this.toolTip2.AutoPopDelay = 30000;
-            this.toolTip2.BackColor = System.Drawing.Color.Transparent;
             this.toolTip2.InitialDelay = 500;
             this.toolTip2.IsBalloon = true;
             this.toolTip2.OwnerDraw = true;
