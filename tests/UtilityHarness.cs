@@ -62,6 +62,8 @@ public static class Ui
         Directory.CreateDirectory(Path.Combine(dir, "Language"));
         File.Create(Path.Combine(dir, "Language", language + ".txt")).Close();
         Directory.SetCurrentDirectory(dir);
+        // The model table ships beside the program, and here the program is the test host.
+        File.Copy(Path.Combine(Root, "002_Config", "Driver_param.bin"), Application.StartupPath + "/Driver_param.bin", true);
         Thread t = new Thread(() =>
         {
             try
