@@ -145,7 +145,11 @@ namespace Config
         {
             foreach (Control item in parent.Controls)
             {
-                resources.ApplyResources(item, item.Name);
+                // The boxes keep what the user entered.
+                if (!(item is TextBoxBase))
+                {
+                    resources.ApplyResources(item, item.Name);
+                }
                 ApplyResource(resources, item);
             }
         }
