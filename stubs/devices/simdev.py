@@ -6,7 +6,8 @@
           stores every write (cmd 0, 2, 4, 7, 0x0B, 0x0D) and returns it on the matching read
           (cmd 1, 3, 5, 8, 0x0C, 0x0E), answers cmd 6 (system values) and cmd 9 (input values)
           from its own state, the launcher's 2400-baud probe (4D FF 4F FF ...) with the echo only,
-          the 84-byte production block with "O K" when its sum is right, and takes the
+          the 84-byte production block (no fillers) with 4F FF 4B FF 00 FF 00 FF 00 FF and no echo
+          when its sum is right (nothing otherwise), and takes the
           bootloader stream of the firmware update (A5 FF 5A FF AA FF 01 FF 00 FF S2 FF S1 FF S0 FF,
           then S data bytes each followed by FF) into the file given by --fw-out.
   sp:     the serial "SP" NFC reader (115200) with one tag in front of it: frames
@@ -79,7 +80,7 @@ class Driver:
         self.hot += t > (p[37] & 0x7F)
         work = int(time.monotonic() - self.start)              # counted in seconds here
         nout = p[81]
-        return ([t, self.t_max, self.t_max, self.t_max] + u16s([min(self.hot, 0xFFFF)])
+        return ([t, self.t_max, self.t_max, self.t_max] + u16s([self.hot])
                 + list(work.to_bytes(4, 'big')) + [nout] + list(v_out.to_bytes(4, 'big')) + u16s([i_out]))
 
     def input_values(self):
@@ -210,7 +211,8 @@ def main():
             if out:
                 os.write(master, out)                           # echo + reply in one write
     finally:
-        os.unlink(args.link)
+        if os.path.realpath(args.link) == os.ttyname(slave):   # not a newer simulator's link
+            os.unlink(args.link)
 
 
 if __name__ == '__main__':
