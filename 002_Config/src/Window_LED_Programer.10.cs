@@ -372,15 +372,10 @@ namespace Config
                         //Last data packet,trans
                         serialPort.Write(tdata, 0, length2);
                         Thread.Sleep(300);
-                        // The counter is bumped here directly and then raised to count, so the
-                        // percentage reaches exactly 100. The BeginInvoke increments for full
-                        // chunks run later on the UI thread, so ACC may still lag at this point.
-                        ACC++;//fixed  progress is not till 100%
-                        if (ACC < count)
-                        {
-                            ACC = (int)count;
-
-                        }
+                        // The counter is set to count, so the percentage reaches exactly 100. The
+                        // BeginInvoke increments for full chunks run later on the UI thread, so ACC
+                        // may still lag here, or already be count when the size is a multiple of 128.
+                        ACC = (int)count;//fixed  progress is not till 100%
                         brFile.Close();
                         this.BeginInvoke(new MethodInvoker(() =>
                         {
