@@ -66,6 +66,11 @@ public static class Ui
         {
             try
             {
+                // Mono's WindowsFormsSynchronizationContext posts (BackgroundWorker progress) through
+                // one static control made on the first UI thread; each run needs one on its own.
+                Control post = new Control();
+                post.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, post);
                 using (Utility f = new Utility())
                 {
                     f.Show();
