@@ -8,12 +8,13 @@
           from its own state, the launcher's 2400-baud probe (4D FF 4F FF ...) with the echo only,
           the 84-byte production block with "O K" when its sum is right, and takes the
           bootloader stream of the firmware update (A5 FF 5A FF AA FF 01 FF 00 FF S2 FF S1 FF S0 FF,
-          then S data bytes each followed by FF) into the file given by --fw-out.
+          then S data bytes each followed by FF) into the file given by --fw-out. With --log FILE
+          it appends each request frame it takes, in hex, to FILE.
   sp:     the serial "SP" NFC reader (115200) with one tag in front of it: frames
           3A CMD SUB LEN payload CS 0D 0A for the UID (A9 02), reads (A9 03) and writes (A7 03)
           of a byte-addressed tag memory of 512 bytes, blank (zero) at start.
 
-Usage: python3 simdev.py driver|sp LINK [--fw-out FILE] [--silent]
+Usage: python3 simdev.py driver|sp LINK [--fw-out FILE] [--log FILE] [--silent]
 LINK is the path the pty is linked at, e.g. /dev/ttySCOM1 (Mono lists /dev/ttyS*, the programs take
 names containing COM). The link is removed on SIGTERM/SIGINT. --silent reads and answers nothing.
 """
@@ -47,8 +48,9 @@ WRITE_READ = {0x00: 0x01, 0x02: 0x03, 0x04: 0x05, 0x07: 0x08, 0x0B: 0x0C, 0x0D: 
 
 
 class Driver:
-    def __init__(self, fw_out):
+    def __init__(self, fw_out, log):
         self.fw_out = fw_out
+        self.log = log
         self.start = time.monotonic()
         self.t_max = 0
         self.hot = 0
@@ -129,6 +131,9 @@ class Driver:
                 return buf, None
             n = 8 + 2 * buf[4]
             req, cmd, data = buf[:n], buf[2], list(buf[8:n:2])
+            if self.log:
+                with open(self.log, 'a') as f:
+                    f.write(req.hex(' ').upper() + '\n')
             if cmd in WRITE_READ:
                 self.store[WRITE_READ[cmd]] = data
                 reply = frame(cmd, [0x55])
@@ -181,6 +186,7 @@ def main():
     ap.add_argument('mode', choices=['driver', 'sp'])
     ap.add_argument('link')
     ap.add_argument('--fw-out')
+    ap.add_argument('--log')
     ap.add_argument('--silent', action='store_true')
     args = ap.parse_args()
 
@@ -194,7 +200,7 @@ def main():
         sys.exit(0)
     signal.signal(signal.SIGTERM, stop)
     signal.signal(signal.SIGINT, stop)
-    device = Driver(args.fw_out) if args.mode == 'driver' else SpReader()
+    device = Driver(args.fw_out, args.log) if args.mode == 'driver' else SpReader()
     buf = b''
     try:
         while True:
