@@ -109,8 +109,7 @@ namespace Config
             }
         }
         /// <summary>
-        /// Same flow as Read_adjust_DimLine, with command 0x0E and code 24. Here flag_read_ok is
-        /// set after the NFC read.
+        /// Same flow as Read_adjust_DimLine, with command 0x0E and code 24.
         /// </summary>
         private void Read_SwitchLight()
         {
@@ -147,9 +146,9 @@ namespace Config
                         {
                             Byte[] temp = new Byte[256];
                             Array.Clear(temp, 0, temp.Length);
+                            flag_read_ok =(Byte)24;
                             vNFCRead(ref temp, (Byte)command_byte, NFCtype);
                             flag_send = (Byte)0;
-                            flag_read_ok =(Byte)24;
                         }
                         else
                         {

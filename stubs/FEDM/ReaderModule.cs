@@ -1,5 +1,6 @@
 // Stands in for FEDM.Core.ReaderModule of the FEIG reader SDK: one simulated FEIG USB reader
-// (device ID SimReader.DeviceID) with one ST25DV tag in its field. Only the members the programs call.
+// (device ID SimReader.DeviceID) with one ST25DV tag in its field. Only the members the programs call;
+// a test brings another tag to the reader with SimReader.NewTag.
 using System;
 using System.Collections.Generic;
 using FEDM.Core.TagHandler;
@@ -114,10 +115,19 @@ namespace FEDM.Core
     /// The simulated reader and its tag, static so that every ReaderModule in the process sees
     /// the same tag memory (an ST25DV04K: 128 blocks of 4 bytes, blank = 0x00).
     /// </summary>
-    internal static class SimReader
+    public static class SimReader
     {
         public const uint DeviceID = 4711001;
-        public const string UID = "E002240011223344";
+        public static string UID = "E002240011223344";
         public static readonly byte[] Memory = new byte[512];
+
+        /// <summary>
+        /// Takes the tag away and puts a blank one with the next UID in the field.
+        /// </summary>
+        public static void NewTag()
+        {
+            UID = (Convert.ToUInt64(UID, 16) + 1).ToString("X16");
+            Array.Clear(Memory, 0, Memory.Length);
+        }
     }
 }
