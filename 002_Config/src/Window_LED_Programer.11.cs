@@ -188,7 +188,6 @@ namespace Config
         private void timer2_Tick(object sender, EventArgs e)
         {
             timer2.Enabled = false;
-            time_now = DateTime.Now.ToString("HH:mm:ss");
             List<string> lsp = new MyComR(iCmd, MyStr.nfcIn, MyStr.nfcOut, false).getLdev(10);
             foreach (string dev in iFeig.getLdev(10))
             {
@@ -241,6 +240,7 @@ namespace Config
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
+            time_now = DateTime.Now.ToString("HH:mm:ss");
             click_form_count++;
             time1_name_count++;
             if (click_form_flag == 3 && bProduceOrUser != 1)
@@ -260,7 +260,6 @@ namespace Config
             }
             if (flag_read_ok != 0)
             {
-                time_now = DateTime.Now.ToString("HH:mm:ss");
                 byte flag = flag_read_ok;
                 flag_read_ok = 0;
                 getpara(flag);
