@@ -254,21 +254,24 @@ namespace Config
                     flag_configure_all = false;
                 }
             }
-            if (flag_read_ok != 0)
+            byte flag = flag_read_ok;
+            if (flag != 0)
             {
                 time_now = DateTime.Now.ToString("HH:mm:ss");
-                byte flag = flag_read_ok;
                 flag_read_ok = 0;
                 getpara(flag);
                 if (flag == 2 || flag == 5)
                 {
-                    flag_configure_all = false;
+                    configure_count = 0;    // a failed step fails "configure all", though its reply may have been counted
                 }
             }
-            else if (flag_configure_all && flag_send == 0 && configure_count >= configure_jobs())
+            // "Configure all" over COM ends once its last command is sent and its result shown, or
+            // at once when nothing went out (the parameters refused); every reply counted means
+            // success. A time-out ends it above with "Disconnected".
+            if (flag_configure_all && cfgINTERFACE == COMMINTERFACE.INT_COM && flag_send == 0 && cmd_count == configure_jobs() && (flag != 0 || configure_count == 0))
             {
                 flag_configure_all = false;
-                ShowLog(MfRs.GetString("Configure"), 1);
+                ShowLog(MfRs.GetString("Configure"), (byte)(configure_count == cmd_count ? 1 : 2));
             }
             if (flag_count_paint_tabPage1 > 0 && --flag_count_paint_tabPage1 == 0)
             {

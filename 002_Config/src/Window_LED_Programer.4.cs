@@ -708,7 +708,7 @@ namespace Config
                         }
                         else
                         {
-                            if ((flag_send == 0) || (flag_data_type != 2))
+                            if ((flag_send == 0) && (flag_data_type != 2))
                             {
                                 bHidOn = false;
                                 if (cfgINTERFACE == COMMINTERFACE.INT_COM)

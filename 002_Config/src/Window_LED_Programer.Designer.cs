@@ -623,6 +623,7 @@ namespace Config
                     i = buf2val(read_buf, i, 2, out uTemp_u32);
                     double fTemp = uTemp_u32;
                     fTemp = System.Math.Round(fTemp / 10, 1);
+                    tb_input_power.Text = Convert.ToString(fTemp);
                     i = buf2val(read_buf, i, 1, out uTemp_u32);
                     tb_ac_fre.Text = Convert.ToString(uTemp_u32);
                     i = buf2val(read_buf, i, 1, out uTemp_u32);
