@@ -56,6 +56,14 @@ public static class Ui
     /// </summary>
     public static void Run(Action<Utility> body, string language = "en_US")
     {
+        Run(() => new Utility(), body, language);
+    }
+
+    /// <summary>
+    /// The same for another form with a start-up scan on timer2 and a Close_port, e.g. the launcher.
+    /// </summary>
+    public static void Run<T>(Func<T> create, Action<T> body, string language = "en_US") where T : Form
+    {
         Exception err = null;
         string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         string cwd = Directory.GetCurrentDirectory();
@@ -66,7 +74,7 @@ public static class Ui
         {
             try
             {
-                using (Utility f = new Utility())
+                using (T f = create())
                 {
                     f.Show();
                     Wait(() => !Get<System.Windows.Forms.Timer>(f, "timer2").Enabled, 20000);

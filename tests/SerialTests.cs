@@ -1,0 +1,194 @@
+extern alias launcher;
+extern alias utility;
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using Multi = launcher::Config.Multi;
+using Utility = utility::Config.Window_LED_Programer;
+
+/// <summary>
+/// The utility's and the launcher's jobs over COM against the simulated driver (stubs/devices).
+/// </summary>
+public class SerialTests
+{
+    const string Port = "/dev/ttySCOM41";
+
+    static void WithDriver(Action<Utility> body, string options = "", bool production = false)
+    {
+        using (Ui.Start("driver", Port, options))
+        {
+            Ui.Run(f =>
+            {
+                if (production)
+                {
+                    ProductionMode(f);
+                }
+                Ui.Select(f, Port);
+                body(f);
+            });
+        }
+    }
+
+    // Clicks on the form switch on production mode: the second starts the count, the next two
+    // come about a second apart.
+    static void ProductionMode(Utility f)
+    {
+        for (int k = 0; k < 4; k++)
+        {
+            Ui.Wait(() => k < 2 || Ui.Get<int>(f, "click_form_count") > 18, 3000);
+            Ui.Click(f, "Window_LED_Programer_Click");
+        }
+        Ui.Pump(200);
+    }
+
+    // Clicks the read button; the log tells success and each control shows the driver's value.
+    static void ReadShows(Utility f, string button, string log, params string[] controlValue)
+    {
+        Ui.Click(f, button);
+        Ui.Receive(f);
+        Assert.EndsWith(log + " Success", Ui.Log(f));
+        for (int k = 0; k < controlValue.Length; k += 2)
+        {
+            Assert.Equal(controlValue[k + 1], Ui.Text(f, controlValue[k]));
+        }
+    }
+
+    [Fact]
+    public void U3_ReadDriverShowsItsStoredParameters()
+    {
+        WithDriver(f =>
+        {
+            Ui.Get<NumericUpDown>(f, "Iset1").Value = 300;
+            ReadShows(f, "button_read_driver_Click", "Read parameters", "Iset1", "700", "textBox_off_value", "5");
+        });
+    }
+
+    [Fact]
+    public void U4_ConfigureThenReadGivesBackTheFormsValues()
+    {
+        WithDriver(f =>
+        {
+            Ui.Get<NumericUpDown>(f, "Iset1").Value = 500;
+            Ui.Get<TextBox>(f, "textBox_off_value").Text = "10";
+            Ui.Get<TextBox>(f, "textBox_on_value").Text = "20";
+            Ui.Click(f, "button_configure_param_Click");
+            Ui.Receive(f);
+            Assert.EndsWith("Configure Success", Ui.Log(f));
+            Ui.Get<NumericUpDown>(f, "Iset1").Value = 300;
+            Ui.Get<TextBox>(f, "textBox_on_value").Text = "30";
+            ReadShows(f, "button_read_driver_Click", "Read parameters", "Iset1", "500", "textBox_off_value", "10", "textBox_on_value", "20");
+        });
+    }
+
+    [Fact]
+    public void U4_RefusedEntryStopsTheWriteWithItsMessage()
+    {
+        WithDriver(f =>
+        {
+            Ui.Get<TextBox>(f, "textBox_off_value").Text = "50";
+            Ui.Get<TextBox>(f, "textBox_on_value").Text = "20";
+            Assert.Equal("Off value or On value is wrong", Ui.MessageDuring(() => Ui.Click(f, "button_configure_param_Click")));
+            Assert.Equal(0, Ui.Get<SerialPort>(f, "serialPort").BytesToRead);
+            Assert.EndsWith("Configure Fail", Ui.Log(f));
+        });
+    }
+
+    [Fact]
+    public void U5_ReadSystemShowsTheDriversValues()
+    {
+        WithDriver(f => ReadShows(f, "button_read_system_param_Click", "Read system parameters", "textBox_current_temp", "63", "tb_current_U", "48", "tb_current_I", "700"));
+    }
+
+    [Fact]
+    public void U6_ReadInputShowsTheDriversValuesWithThePower()
+    {
+        WithDriver(f =>
+        {
+            Ui.Get<TabControl>(f, "tabControl2").SelectedTab = Ui.Get<TabPage>(f, "tabPage2_1");
+            Assert.True(Ui.Get<GroupBox>(f, "gb_inputpara").Visible);
+            ReadShows(f, "bt_read_input_Click", "Read input parameters", "tb_input_volt", "230", "tb_input_power", "37.3", "tb_pf", "98");
+        }, "", true);
+    }
+
+    [Fact]
+    public void U13_ProductionLoadCountsOneProgrammedDriver()
+    {
+        WithDriver(f =>
+        {
+            Ui.Click(f, "button_load_to_scslq_Click");
+            Ui.Receive(f);
+            Assert.EndsWith("Configure parameters Success", Ui.Log(f));
+            Assert.Equal(1u, Ui.Get<uint>(f, "u32ProgramTimes"));
+        });
+    }
+
+    [Fact]
+    public void SilentPortEndsInDisconnectedAfterTheTimeOut()
+    {
+        WithDriver(f =>
+        {
+            Ui.Click(f, "button_read_driver_Click");
+            Ui.Pump(1000);
+            Assert.NotEqual("Disconnected", Ui.Log(f));
+            Assert.True(Ui.Wait(() => Ui.Log(f) == "Disconnected", 3000));
+        }, "--silent");
+    }
+
+    // The launcher blocks its UI thread 8 s in the read; the port's events come meanwhile, as on
+    // Windows, from another thread: once in the 2400-baud probe and once in the 9600 read.
+    static string LauncherRead(Multi m)
+    {
+        SerialPort sp = Ui.Get<SerialPort>(m, "serialPort1");
+        Thread events = new Thread(() =>
+        {
+            foreach (int ms in new[] { 1500, 2500 })
+            {
+                Thread.Sleep(ms);
+                typeof(Multi).GetMethod("serialPort1_DataReceived", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m, new object[] { sp, null });
+            }
+        });
+        ComboBox cb = Ui.Get<ComboBox>(m, "comboBox_com");
+        cb.SelectedIndex = cb.Items.IndexOf(Port);
+        events.Start();
+        Ui.Click(m, "bt_read_driver_Click");
+        events.Join();
+        Ui.Pump(1000);
+        return Ui.Get<Label>(m, "lb_log").Text;
+    }
+
+    [Fact]
+    public void M3_LauncherOpensTheUtilityForANewDriver()
+    {
+        string path = Environment.GetEnvironmentVariable("PATH");
+        using (Ui.Start("driver", Port))
+        {
+            Ui.Run(() => new Multi(), m =>
+            {
+                string dir = Path.GetFullPath("LED_programming_Utility_NFC");
+                Directory.CreateDirectory(dir);
+                File.WriteAllText(Path.Combine(dir, "LED_programming_Utility_NFC.exe"), "#!/bin/sh\npwd > started\n");
+                Process.Start("chmod", "+x " + Path.Combine(dir, "LED_programming_Utility_NFC.exe")).WaitForExit();
+                Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+                Assert.Equal("", LauncherRead(m));
+                Assert.True(Ui.Wait(() => File.Exists(Path.Combine(dir, "started")), 3000));
+                Assert.Equal(dir, File.ReadAllText(Path.Combine(dir, "started")).Trim());
+                Assert.True(m.IsDisposed);
+            });
+        }
+        Environment.SetEnvironmentVariable("PATH", path);
+    }
+
+    [Fact]
+    public void M3_LauncherShowsConnectFailedWithoutAnswer()
+    {
+        using (Ui.Start("driver", Port, "--silent"))
+        {
+            Ui.Run(() => new Multi(), m => Assert.Equal("Connection failed", LauncherRead(m)));
+        }
+    }
+}
