@@ -561,7 +561,7 @@ namespace Config
             // length of the checkNew frame.
             byte offset = 15;
             byte offset_1 = 8;
-            byte[] Rvalue = new byte[200];
+            byte[] Rvalue = new byte[256];
             try
             {
                 dCount = (byte)serialPort1.BytesToRead;
