@@ -13,9 +13,8 @@ using Utility = utility::Config.Window_LED_Programer;
 /// </summary>
 public class CalibrationTests
 {
-    // Starts the driver on link, runs the form with that port selected, gets production mode by clicks
-    // on the form about a second apart (four, as the first click leaves the tick count running from
-    // the start), picks the model, checks its page is shown, runs body and returns the driver's log.
+    // Starts the driver on link, runs the form with that port selected, gets production mode, picks
+    // the model, checks its page is shown, runs body and returns the driver's log.
     static string[] Production(string link, string model, string page, Action<Utility> body)
     {
         string log = Path.GetTempFileName();
@@ -24,12 +23,7 @@ public class CalibrationTests
             Run(f =>
             {
                 Select(f, link);
-                for (int i = 0; i < 4; i++)
-                {
-                    Wait(() => i == 0 || Get<int>(f, "click_form_count") > 17, 3000);
-                    Click(f, "Window_LED_Programer_Click");
-                }
-                Assert.True(Wait(() => Get<byte>(f, "bProduceOrUser") == 1, 1000));
+                Assert.True(Ui.Production(f));
                 Get<ComboBox>(f, "comboBox_model").SelectedItem = model;
                 Assert.Contains(Get<TabPage>(f, page), Get<TabControl>(f, "tabControl2").TabPages.Cast<TabPage>());
                 body(f);

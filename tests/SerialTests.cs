@@ -26,24 +26,12 @@ public class SerialTests
             {
                 if (production)
                 {
-                    ProductionMode(f);
+                    Ui.Production(f);
                 }
                 Ui.Select(f, Port);
                 body(f);
             });
         }
-    }
-
-    // Clicks on the form switch on production mode: the second starts the count, the next two
-    // come about a second apart.
-    static void ProductionMode(Utility f)
-    {
-        for (int k = 0; k < 4; k++)
-        {
-            Ui.Wait(() => k < 2 || Ui.Get<int>(f, "click_form_count") > 18, 3000);
-            Ui.Click(f, "Window_LED_Programer_Click");
-        }
-        Ui.Pump(200);
     }
 
     // Clicks the read button; the log tells success and each control shows the driver's value.

@@ -156,6 +156,19 @@ public static class Ui
         Pump(300);
     }
 
+    /// <summary>
+    /// Production mode, as a user gets it: three clicks on the form about a second apart.
+    /// </summary>
+    public static bool Production(Utility f)
+    {
+        for (int i = 0; i < 3; i++)
+        {
+            Wait(() => i == 0 || Get<int>(f, "click_form_count") > 17, 3000);
+            Click(f, "Window_LED_Programer_Click");
+        }
+        return Wait(() => Get<byte>(f, "bProduceOrUser") == 1, 1000);
+    }
+
     public static string Log(Utility f)
     {
         return Get<RichTextBox>(f, "richTextBox1").Text;

@@ -915,6 +915,7 @@ namespace Config
             if (click_form_flag == 0)
             {
                 click_form_flag = 1;
+                click_form_count = 0;
             }
             else if (click_form_flag == 1)
             {
