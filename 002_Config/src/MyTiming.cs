@@ -689,13 +689,11 @@ namespace Config
             
             DateTime dt0;
             getdtx(out dt0, 1);
-            TimeSpan ts0 = new TimeSpan(dt0.Day, dt0.Hour, dt0.Minute, dt0.Second);
 
             DateTime dt1;
             getdtx(out dt1, 7);
-            TimeSpan ts1 = new TimeSpan(dt1.Day, dt1.Hour, dt1.Minute, dt1.Second);
 
-            TimeSpan ts2 = ts1-ts0;
+            TimeSpan ts2 = dt1-dt0;
 
             ts2 = new TimeSpan(ts2.Hours, ts2.Minutes, ts2.Seconds);
             i02 = ts2.Hours * 60 + ts2.Minutes;

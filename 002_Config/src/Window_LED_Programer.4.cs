@@ -241,8 +241,9 @@ namespace Config
                     textBox_OTP.Text = Convert.ToString(OTPSpecTc);
                 }
                 else textBox_OTP.Text = "100";
-                // A non-numeric OTP entry falls back to 90 and validation continues.
-                Value_OTP = 90;
+                // A non-numeric OTP entry falls back as an out-of-range one and validation
+                // continues.
+                Value_OTP = (Byte)(OTPSpecTc + DeltaTC + DeltaOTP);
                 MessageBox.Show(x.Message);  //哦，有错误 ，提示市什么错误  
             }
             try
