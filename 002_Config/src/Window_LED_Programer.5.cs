@@ -847,7 +847,14 @@ namespace Config
         #region  //HR-16s时间调光参数默认设置值函数
         public void timing_dim_defaults_Click()
         {
-
+            // The designer's schedule: hours after 17:00 today, and levels.
+            int[] hours = { 0, 2, 4, 7, 10, 12, 14 };
+            int[] levels = { 50, 100, 50, 50, 20, 60, 0 };
+            for (int k = 1; k < 8; k++)
+            {
+                ((DateTimePicker)Lth[k]).Value = DateTime.Now.Date.AddHours(17 + hours[k - 1]);
+                ((NumericUpDown)Ltr[k]).Value = levels[k - 1];
+            }
         }
         private void button_timing_dim_defaults_Click(object sender, System.EventArgs e)
         {
