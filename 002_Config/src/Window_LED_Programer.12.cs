@@ -323,9 +323,12 @@ namespace Config
             flag_GSBC_change = 1;
         }
 
+        /// <summary>
+        /// The curve is drawn by timer1: drawing here would paint the panel again.
+        /// </summary>
         private void panel_compensate_Paint(object sender, PaintEventArgs e)
         {
-            DrawGSBC();
+            flag_GSBC_change = 1;
         }
 
         private void button_defaults_Click_1(object sender, EventArgs e)

@@ -267,6 +267,15 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
         }
 
+        // A transparent chart is filled with the first opaque back color above it; painting the
+        // parent itself would run its Paint handlers, which redraw the chart again.
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            Control c = this;
+            while (c.BackColor.A == 0 && c.Parent != null) c = c.Parent;
+            using (Brush b = new SolidBrush(c.BackColor)) e.Graphics.FillRectangle(b, ClientRectangle);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
