@@ -197,7 +197,9 @@ namespace Config
             {
                 add_nfc("SP", dev);
             }
-            foreach (string com in SerialPort.GetPortNames().Where(p => p.Contains("COM") && !lsp.Contains(p)).OrderBy(p => p))
+            List<string> coms = new List<string>();
+            getComs(ref coms);
+            foreach (string com in coms.Where(p => !lsp.Contains(p)))
             {
                 comboBox_com.Items.Add(com);
             }
