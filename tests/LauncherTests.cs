@@ -3,10 +3,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static Ui;
 using Multi = launcher::Config.Multi;
 
 // Forms run on their own STA thread, one test at a time.
@@ -14,69 +13,36 @@ using Multi = launcher::Config.Multi;
 
 public class LauncherTests
 {
-    static T Get<T>(Multi f, string name)
-    {
-        return (T)typeof(Multi).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-    }
+    const string Com = "/dev/ttySCOMT1";
 
-    static void Click(Multi f, string handler)
+    // Starts the launcher as Program does (Ui.Run), with a COM port (a pty linked as Com) on the
+    // machine, and runs body once the start-up scan (timer2) has finished.
+    static void WithScannedForm(Action<Multi> body)
     {
-        typeof(Multi).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
-    }
-
-    // Starts the launcher as Program does, in a fresh folder holding Language/en_US.txt, with a COM port
-    // (a pty linked as /dev/ttySCOMT1) on the machine; lets the start-up scan (timer2) finish, then runs body.
-    static void WithScannedForm(Action<Multi, string> body)
-    {
-        Exception err = null;
-        string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        string cwd = Directory.GetCurrentDirectory();
-        Directory.CreateDirectory(Path.Combine(dir, "Language"));
-        File.Create(Path.Combine(dir, "Language", "en_US.txt")).Close();
-        Directory.SetCurrentDirectory(dir);
-        Process com = Process.Start("socat", "pty,raw,echo=0,link=/dev/ttySCOMT1 pty,raw,echo=0");
-        Thread.Sleep(500);
-        Thread t = new Thread(() =>
+        Process com = Process.Start("socat", "pty,raw,echo=0,link=" + Com + " pty,raw,echo=0");
+        for (int i = 0; i < 100 && !File.Exists(Com); i++)
         {
-            try
-            {
-                using (Multi f = new Multi())
-                {
-                    f.Show();
-                    WaitScan(f);
-                    body(f, dir);
-                }
-            }
-            catch (Exception e) { err = e; }
-        });
-        t.SetApartmentState(ApartmentState.STA);
-        t.Start();
-        t.Join();
-        Process.Start("kill", com.Id.ToString()).WaitForExit();
-        com.WaitForExit();
-        Directory.SetCurrentDirectory(cwd);
-        Directory.Delete(dir, true);
-        if (err != null) throw new Exception("UI thread", err);
-    }
-
-    static void WaitScan(Multi f)
-    {
-        DateTime end = DateTime.Now.AddSeconds(20);
-        while (Get<System.Windows.Forms.Timer>(f, "timer2").Enabled && DateTime.Now < end)
+            System.Threading.Thread.Sleep(50);
+        }
+        try
         {
-            Application.DoEvents();
-            Thread.Sleep(20);
+            Run(() => new Multi(), body);
+        }
+        finally
+        {
+            Process.Start("kill", com.Id.ToString()).WaitForExit();
+            com.WaitForExit(3000);
         }
     }
 
     [Fact]
     public void M1_StartScanListsFeigReaderAndComPorts()
     {
-        WithScannedForm((f, dir) =>
+        WithScannedForm(f =>
         {
             ComboBox cb = Get<ComboBox>(f, "comboBox_com");
             Assert.Equal("NFC0", cb.Items[0]);
-            Assert.Contains("/dev/ttySCOMT1", cb.Items.Cast<object>());
+            Assert.Contains(Com, cb.Items.Cast<object>());
             Assert.Equal(0, cb.SelectedIndex);
             Assert.Equal("Read driver", Get<Button>(f, "bt_read_driver").Text);
         });
@@ -85,13 +51,13 @@ public class LauncherTests
     [Fact]
     public void M2_ScanEmptiesAndRefillsTheList()
     {
-        WithScannedForm((f, dir) =>
+        WithScannedForm(f =>
         {
             ComboBox cb = Get<ComboBox>(f, "comboBox_com");
             object[] before = cb.Items.Cast<object>().ToArray();
             Click(f, "bt_scanport_Click");
             Assert.Empty(cb.Items);
-            WaitScan(f);
+            Wait(() => !Get<Timer>(f, "timer2").Enabled, 20000);
             Assert.Equal(before, cb.Items.Cast<object>().ToArray());
         });
     }
@@ -99,11 +65,11 @@ public class LauncherTests
     [Fact]
     public void M4_LanguageSwitchesTextsAndIsStored()
     {
-        WithScannedForm((f, dir) =>
+        WithScannedForm(f =>
         {
             Click(f, "bt_language_Click");
             Assert.Equal("扫描端口", Get<Button>(f, "bt_scanport").Text);
-            Assert.Equal(new[] { "zh_ZN.txt" }, Directory.GetFiles(Path.Combine(dir, "Language")).Select(Path.GetFileName));
+            Assert.Equal(new[] { "zh_ZN.txt" }, Directory.GetFiles("Language").Select(Path.GetFileName));
             Click(f, "bt_language_Click");
             Assert.Equal("Scan", Get<Button>(f, "bt_scanport").Text);
         });
