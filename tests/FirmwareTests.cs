@@ -12,22 +12,35 @@ public class FirmwareTests
     // The update takes the last COM port by name; this one sorts last of the helpers' ports.
     const string Port = "/dev/ttySCOM89";
 
-    // Picks file in the Open dialog that btOPEN shows, as a user types it there.
+    // Picks file in the Open dialog that btOPEN shows, as a user types it there. A notice that the
+    // dialog shows (Mono's, when it stands in a folder that does not exist, as a missing Desktop) is
+    // closed with OK, as a user does; a dialog still open after 20 s is closed, so that the test
+    // fails instead of waiting.
     static void Choose(Utility f, string file)
     {
         Timer t = new Timer { Interval = 100 };
+        DateTime end = DateTime.Now.AddSeconds(20);
+        int typed = 0;
         t.Tick += (s, e) =>
         {
-            Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name == "DialogForm");
-            if (d != null)
+            Form[] open = Application.OpenForms.Cast<Form>().ToArray();
+            Form notice = open.FirstOrDefault(o => o.GetType().Name == "MessageBoxForm");
+            Form d = open.FirstOrDefault(o => o.GetType().Name == "DialogForm");
+            if (notice != null || DateTime.Now > end)
             {
-                t.Stop();
-                d.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                d.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                (notice ?? d)?.Close();
+            }
+            else if (d != null && d.Visible)
+            {
+                // The file's folder first, which opens it in the dialog, then the file.
+                d.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = typed++ % 2 == 0 ? Path.GetDirectoryName(file) : file;
+                // Clicked after this tick, so that the timer still runs under a notice that Open shows.
+                d.BeginInvoke((Action)d.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick);
             }
         };
         t.Start();
         Ui.Click(f, "OPEN_Click");
+        t.Stop();
     }
 
     // Writes an image of size bytes, picks it, updates over the simulated driver and checks that the
