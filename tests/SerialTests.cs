@@ -149,6 +149,18 @@ public class SerialTests
         return Ui.Get<Label>(m, "lb_log").Text;
     }
 
+    // Places a stand-in utility beside the launcher: folder/folder.exe, which writes the folder it
+    // was started in into "started". Mono's Process.Start finds it through PATH.
+    static string StandIn(string folder, string path)
+    {
+        string dir = Path.GetFullPath(folder);
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(Path.Combine(dir, folder + ".exe"), "#!/bin/sh\npwd > started\n");
+        Process.Start("chmod", "+x " + Path.Combine(dir, folder + ".exe")).WaitForExit();
+        Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+        return dir;
+    }
+
     [Fact]
     public void M3_LauncherOpensTheUtilityForANewDriver()
     {
@@ -157,14 +169,32 @@ public class SerialTests
         {
             Ui.Run(() => new Multi(), m =>
             {
-                string dir = Path.GetFullPath("LED_programming_Utility_NFC");
-                Directory.CreateDirectory(dir);
-                File.WriteAllText(Path.Combine(dir, "LED_programming_Utility_NFC.exe"), "#!/bin/sh\npwd > started\n");
-                Process.Start("chmod", "+x " + Path.Combine(dir, "LED_programming_Utility_NFC.exe")).WaitForExit();
-                Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+                string dir = StandIn("LED_programming_Utility_NFC", path);
                 Assert.Equal("", LauncherRead(m));
                 Assert.True(Ui.Wait(() => File.Exists(Path.Combine(dir, "started")), 3000));
                 Assert.Equal(dir, File.ReadAllText(Path.Combine(dir, "started")).Trim());
+                Assert.True(m.IsDisposed);
+            });
+        }
+        Environment.SetEnvironmentVariable("PATH", path);
+    }
+
+    // An older driver answers the probe only: without its utility folder the launcher says so;
+    // with it, the port name goes into com.txt there and that utility starts.
+    [Fact]
+    public void M3_LauncherHandsAnOlderDriverToTheOlderUtility()
+    {
+        string path = Environment.GetEnvironmentVariable("PATH");
+        using (Ui.Start("driver", Port, "--old"))
+        {
+            Ui.Run(() => new Multi(), m =>
+            {
+                Assert.Equal("Utility not found", LauncherRead(m));
+                string dir = StandIn("LED_programming_Utility", path);
+                LauncherRead(m);
+                Assert.True(Ui.Wait(() => File.Exists(Path.Combine(dir, "started")), 3000));
+                Assert.Equal(dir, File.ReadAllText(Path.Combine(dir, "started")).Trim());
+                Assert.Equal(Port, File.ReadAllText(Path.Combine(dir, "com.txt")));
                 Assert.True(m.IsDisposed);
             });
         }

@@ -10,12 +10,14 @@
           when its sum is right (nothing otherwise), and takes the
           bootloader stream of the firmware update (A5 FF 5A FF AA FF 01 FF 00 FF S2 FF S1 FF S0 FF,
           then S data bytes each followed by FF) into the file given by --fw-out. With --log FILE
-          it appends each request frame it takes, in hex, to FILE.
+          it appends each request frame it takes, in hex, to FILE. With --old it is a driver of the
+          older kind: it answers the probe after the echo with 4C FF 01 FF 00 FF 00 FF 00 FF and
+          leaves the 5A FF frames of the newer protocol unanswered.
   sp:     the serial "SP" NFC reader (115200) with one tag in front of it: frames
           3A CMD SUB LEN payload CS 0D 0A for the UID (A9 02), reads (A9 03) and writes (A7 03)
           of a byte-addressed tag memory of 512 bytes, blank (zero) at start.
 
-Usage: python3 simdev.py driver|sp LINK [--fw-out FILE] [--log FILE] [--silent]
+Usage: python3 simdev.py driver|sp LINK [--fw-out FILE] [--log FILE] [--old] [--silent]
 LINK is the path the pty is linked at, e.g. /dev/ttySCOM1 (Mono lists /dev/ttyS*, the programs take
 names containing COM). The link is removed on SIGTERM/SIGINT. --silent reads and answers nothing.
 """
@@ -49,9 +51,10 @@ WRITE_READ = {0x00: 0x01, 0x02: 0x03, 0x04: 0x05, 0x07: 0x08, 0x0B: 0x0C, 0x0D: 
 
 
 class Driver:
-    def __init__(self, fw_out, log):
+    def __init__(self, fw_out, log, old):
         self.fw_out = fw_out
         self.log = log
+        self.old = old
         self.start = time.monotonic()
         self.t_max = 0
         self.hot = 0
@@ -112,7 +115,7 @@ class Driver:
         if buf[:2] == b'\x4D\xFF':                              # launcher probe: echo only
             if len(buf) < 15:
                 return buf, None
-            return buf[15:], buf[:15]
+            return buf[15:], buf[:15] + (ff([0x4C, 1, 0, 0, 0]) if self.old else b'')
         if buf[:6] == b'\xA5\xFF\x5A\xFF\xAA\xFF':              # bootloader unlock with size
             if len(buf) < 16:
                 return buf, None
@@ -135,6 +138,8 @@ class Driver:
             if self.log:
                 with open(self.log, 'a') as f:
                     f.write(req.hex(' ').upper() + '\n')
+            if self.old:
+                return buf[n:], b''
             if cmd in WRITE_READ:
                 self.store[WRITE_READ[cmd]] = data
                 reply = frame(cmd, [0x55])
@@ -188,6 +193,7 @@ def main():
     ap.add_argument('link')
     ap.add_argument('--fw-out')
     ap.add_argument('--log')
+    ap.add_argument('--old', action='store_true')
     ap.add_argument('--silent', action='store_true')
     args = ap.parse_args()
 
@@ -201,7 +207,7 @@ def main():
         sys.exit(0)
     signal.signal(signal.SIGTERM, stop)
     signal.signal(signal.SIGINT, stop)
-    device = Driver(args.fw_out, args.log) if args.mode == 'driver' else SpReader()
+    device = Driver(args.fw_out, args.log, args.old) if args.mode == 'driver' else SpReader()
     buf = b''
     try:
         while True:

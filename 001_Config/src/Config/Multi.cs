@@ -32,7 +32,7 @@ namespace Config
         public byte flag_language = 0;//0:en_US,1:zh_CN
         bool Connect_Success = false;
 
-        public String Folder_LED_programming_Utility = @"LED_programming_Utility\";
+        public String Folder_LED_programming_Utility = "LED_programming_Utility";
         private ResourceManager MfRs = new ResourceManager(typeof(Multi));
         #region
         public Multi()
