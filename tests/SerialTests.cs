@@ -73,6 +73,33 @@ public class SerialTests
         });
     }
 
+    // The USB-HID tool of stubs/CyUSB, wired to the simulated driver, is plugged in after the
+    // start-up scan and becomes the link: what Configure writes through it, Read gives back.
+    [Fact]
+    public void U4_OverTheHidToolConfigureThenReadGivesBackTheFormsValues()
+    {
+        const string line = "/tmp/ttyHIDTOOLTEST";
+        Environment.SetEnvironmentVariable("HID_TOOL_PORT", line);
+        using (Ui.Start("driver", line))
+        {
+            Ui.Run(f =>
+            {
+                Assert.True(Ui.Wait(() => Ui.Log(f) == "HID Tool", 3000));
+                Ui.Get<NumericUpDown>(f, "Iset1").Value = 500;
+                Ui.Get<TextBox>(f, "textBox_on_value").Text = "20";
+                Ui.Click(f, "button_configure_param_Click");
+                Ui.Get<NumericUpDown>(f, "Iset1").Value = 300;
+                Ui.Get<TextBox>(f, "textBox_on_value").Text = "30";
+                Ui.Click(f, "button_read_driver_Click");
+                Ui.Pump(300);
+                Assert.EndsWith("Read parameters Success", Ui.Log(f));
+                Assert.Equal("500", Ui.Text(f, "Iset1"));
+                Assert.Equal("20", Ui.Text(f, "textBox_on_value"));
+            });
+        }
+        Environment.SetEnvironmentVariable("HID_TOOL_PORT", null);
+    }
+
     [Fact]
     public void U4_RefusedEntryStopsTheWriteWithItsMessage()
     {

@@ -264,6 +264,14 @@ namespace Config
             if (flag != 0)
             {
                 flag_read_ok = 0;
+                if (cfgINTERFACE == COMMINTERFACE.INT_HID && (flag == 3 || flag == 9 || flag == 15))
+                {
+                    // vFetchDriverParam leaves the reply frame after the request in read_byte, as
+                    // the serial line has it; its data goes to read_buf as serialPort_DataReceived
+                    // puts it there.
+                    Clear_Buf(read_buf);
+                    buff_removeFF(read_byte.Skip(send_long + frame_long).ToArray(), read_buf);
+                }
                 getpara(flag);
                 if (flag == 2 || flag == 5)
                 {

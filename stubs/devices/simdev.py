@@ -5,7 +5,9 @@
           5A FF CMD FF LEN FF CHK FF d0 FF ... with the echo of the request plus one reply frame,
           stores every write (cmd 0, 2, 4, 7, 0x0B, 0x0D) and returns it on the matching read
           (cmd 1, 3, 5, 8, 0x0C, 0x0E), answers cmd 6 (system values) and cmd 9 (input values)
-          from its own state, the launcher's 2400-baud probe (4D FF 4F FF ...) with the echo only,
+          from its own state, the launcher's 2400-baud probe (4D FF 4F FF 53 FF 4F FF 4C FF ..., 15
+          bytes) with the echo only, the log read (the same with 52 FF BA FF 21 FF) with the echo
+          and the cmd-6 frame,
           the 84-byte production block (no fillers) with 4F FF 4B FF 00 FF 00 FF 00 FF and no echo
           when its sum is right (nothing otherwise), and takes the
           bootloader stream of the firmware update (A5 FF 5A FF AA FF 01 FF 00 FF S2 FF S1 FF S0 FF,
@@ -96,6 +98,11 @@ class Driver:
         i_in = round(p_in / (230 * 0.98) * 1000)               # mA
         return u16s([230, i_in, round(p_in * 10)]) + [50, 98]
 
+    def note(self, req):
+        if self.log:
+            with open(self.log, 'a') as f:
+                f.write(req.hex(' ').upper() + '\n')
+
     def handle(self, buf):
         """Takes what it can from buf; returns (rest, bytes to write)."""
         if self.fw_size:
@@ -112,9 +119,12 @@ class Driver:
             return buf[n:], b''
         if any(p.startswith(buf) for p in (b'\x4D\xFF', b'\x5A\xFF', b'\xA5\xFF\x5A\xFF\xAA\xFF')):
             return buf, None                                    # start of a frame: wait for more
-        if buf[:2] == b'\x4D\xFF':                              # launcher probe: echo only
+        if buf[:2] == b'\x4D\xFF':                              # "MOSO" and a letter, 15 bytes
             if len(buf) < 15:
                 return buf, None
+            self.note(buf[:15])
+            if buf[8] == ord('R'):                              # log read: the cmd-6 values
+                return buf[15:], buf[:15] + frame(0x06, self.system_values())
             return buf[15:], buf[:15] + (ff([0x4C, 1, 0, 0, 0]) if self.old else b'')
         if buf[:6] == b'\xA5\xFF\x5A\xFF\xAA\xFF':              # bootloader unlock with size
             if len(buf) < 16:
@@ -135,9 +145,7 @@ class Driver:
                 return buf, None
             n = 8 + 2 * buf[4]
             req, cmd, data = buf[:n], buf[2], list(buf[8:n:2])
-            if self.log:
-                with open(self.log, 'a') as f:
-                    f.write(req.hex(' ').upper() + '\n')
+            self.note(req)
             if self.old:
                 return buf[n:], b''
             if cmd in WRITE_READ:
@@ -164,6 +172,11 @@ class SpReader:
     def reply(self, cmd, sub, payload):
         body = bytes([cmd, sub, len(payload) & 0xFF]) + payload
         return b'\x3A' + body + bytes([sum(body) & 0xFF, 0x0D, 0x0A])
+
+    def note(self, req):
+        if self.log:
+            with open(self.log, 'a') as f:
+                f.write(req.hex(' ').upper() + '\n')
 
     def handle(self, buf):
         start = buf.find(b'\x3A')
