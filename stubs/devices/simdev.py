@@ -173,11 +173,6 @@ class SpReader:
         body = bytes([cmd, sub, len(payload) & 0xFF]) + payload
         return b'\x3A' + body + bytes([sum(body) & 0xFF, 0x0D, 0x0A])
 
-    def note(self, req):
-        if self.log:
-            with open(self.log, 'a') as f:
-                f.write(req.hex(' ').upper() + '\n')
-
     def handle(self, buf):
         start = buf.find(b'\x3A')
         if start < 0:
