@@ -74,9 +74,8 @@ public class SerialTests
     }
 
     // The USB-HID tool of stubs/CyUSB, wired to the simulated driver, is plugged in after the
-    // start-up scan and becomes the link: what Configure writes through it, Read gives back.
-    [Fact]
-    public void U4_OverTheHidToolConfigureThenReadGivesBackTheFormsValues()
+    // start-up scan and becomes the link.
+    static void OverHidTool(Action<Utility> body)
     {
         const string line = "/tmp/ttyHIDTOOLTEST";
         Environment.SetEnvironmentVariable("HID_TOOL_PORT", line);
@@ -85,19 +84,55 @@ public class SerialTests
             Ui.Run(f =>
             {
                 Assert.True(Ui.Wait(() => Ui.Log(f) == "HID Tool", 3000));
-                Ui.Get<NumericUpDown>(f, "Iset1").Value = 500;
-                Ui.Get<TextBox>(f, "textBox_on_value").Text = "20";
-                Ui.Click(f, "button_configure_param_Click");
-                Ui.Get<NumericUpDown>(f, "Iset1").Value = 300;
-                Ui.Get<TextBox>(f, "textBox_on_value").Text = "30";
-                Ui.Click(f, "button_read_driver_Click");
-                Ui.Pump(300);
-                Assert.EndsWith("Read parameters Success", Ui.Log(f));
-                Assert.Equal("500", Ui.Text(f, "Iset1"));
-                Assert.Equal("20", Ui.Text(f, "textBox_on_value"));
+                body(f);
             });
         }
         Environment.SetEnvironmentVariable("HID_TOOL_PORT", null);
+    }
+
+    // What Configure writes through the tool, Read gives back.
+    [Fact]
+    public void U4_OverTheHidToolConfigureThenReadGivesBackTheFormsValues()
+    {
+        OverHidTool(f =>
+        {
+            Ui.Get<NumericUpDown>(f, "Iset1").Value = 500;
+            Ui.Get<TextBox>(f, "textBox_on_value").Text = "20";
+            Ui.Click(f, "button_configure_param_Click");
+            Ui.Pump(300);
+            Assert.EndsWith("Configure parameters Success", Ui.Log(f));
+            Ui.Get<NumericUpDown>(f, "Iset1").Value = 300;
+            Ui.Get<TextBox>(f, "textBox_on_value").Text = "30";
+            Ui.Click(f, "button_read_driver_Click");
+            Ui.Pump(300);
+            Assert.EndsWith("Read parameters Success", Ui.Log(f));
+            Assert.Equal("500", Ui.Text(f, "Iset1"));
+            Assert.Equal("20", Ui.Text(f, "textBox_on_value"));
+        });
+    }
+
+    // Through the tool the current table is written with a result line and read back into the
+    // current boxes, not the voltage boxes.
+    [Fact]
+    public void U8_OverTheHidToolTheCurrentTableReadsBackIntoItsOwnBoxes()
+    {
+        OverHidTool(f =>
+        {
+            for (int k = 1; k <= 10; k++)
+            {
+                Ui.Get<TextBox>(f, "tb_adjustIk" + k).Text = (1000 + 37 * k).ToString();
+            }
+            Ui.Click(f, "bt_adjustcurrent_Click");
+            Ui.Pump(300);
+            Assert.EndsWith("Success", Ui.Log(f));
+            Ui.Get<TextBox>(f, "tb_adjustIk1").Text = "";
+            Ui.Get<TextBox>(f, "tb_adjustUk1").Text = "";
+            Ui.Click(f, "bt_read_adjustcurrent_Click");
+            Ui.Pump(300);
+            Assert.EndsWith("Read current calibration Success", Ui.Log(f));
+            Assert.Equal("1037", Ui.Text(f, "tb_adjustIk1"));
+            Assert.Equal("", Ui.Text(f, "tb_adjustUk1"));
+        });
     }
 
     [Fact]

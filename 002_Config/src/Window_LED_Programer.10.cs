@@ -51,7 +51,7 @@ namespace Config
             NFCRDSYS = 0x54,   /*NFC 读取系统相关参数区*/
         }
 
-        public bool bHIDReadDatum(byte[] CMD, int len)
+        public bool bHIDReadDatum(byte[] CMD, int len, byte view)
         {
             bool ff = false;
             byte[] gBuf = new byte[32];
@@ -104,11 +104,12 @@ namespace Config
                 richTBINFO.Text = ("##Wait...Log");
                 time1_count = 0;
                 // These fields arm a timed read of the reply: 15 bytes with a timeout of 80.
-                // vFetchDriverParam runs after them, so they must be set first.
+                // vFetchDriverParam runs after them, so they must be set first. view is the
+                // flag_read_ok of the same read over COM, the view that shows its reply.
                 flag_send = 16;
                 send_long = 15;
                 read_time_out = 80;
-                vFetchDriverParam();
+                vFetchDriverParam(view);
                 ff = true;
             }
             return ff;

@@ -264,7 +264,7 @@ namespace Config
             if (flag != 0)
             {
                 flag_read_ok = 0;
-                if (cfgINTERFACE == COMMINTERFACE.INT_HID && (flag == 3 || flag == 9 || flag == 15))
+                if (cfgINTERFACE == COMMINTERFACE.INT_HID && new byte[] { 3, 9, 15, 17, 19, 20, 22, 24 }.Contains(flag))
                 {
                     // vFetchDriverParam leaves the reply frame after the request in read_byte, as
                     // the serial line has it; its data goes to read_buf as serialPort_DataReceived

@@ -1099,7 +1099,7 @@ namespace Config
             sendBuffer[6] = i;
             // If bHIDReadDatum returns true, it has handled the request (here with code 14), and
             // the serial and NFC paths are skipped.
-            if (bHIDReadDatum(sendBuffer, (byte)14))
+            if (bHIDReadDatum(sendBuffer, (byte)14, 15))
             {
                 return;
             }
@@ -1209,7 +1209,7 @@ namespace Config
                     i += sendBuffer[j];
             }
             sendBuffer[6] = i;
-            if (bHIDReadDatum(sendBuffer, (byte)14))
+            if (bHIDReadDatum(sendBuffer, (byte)14, 17))
             {
                 return;
             }
@@ -1306,7 +1306,7 @@ namespace Config
                     i += sendBuffer[j];
             }
             sendBuffer[6] = i;
-            if (bHIDReadDatum(sendBuffer, (byte)14))
+            if (bHIDReadDatum(sendBuffer, (byte)14, 19))
             {
                 return;
             }
@@ -1398,7 +1398,7 @@ namespace Config
             // With no payload, the frame is frame_long bytes long. The flag_send 20 branch depends
             // on this when it reads frame_long * 2.
             p = frame_long;
-            if (bHIDReadDatum(sendBuffer, (byte)14))
+            if (bHIDReadDatum(sendBuffer, (byte)14, 20))
             {
                 return;
             }

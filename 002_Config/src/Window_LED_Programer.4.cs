@@ -33,7 +33,7 @@ namespace Config
             length = frame_long;
             // When bHIDReadDatum returns true, the request ends there and the serial and NFC paths
             // are skipped.
-            if (bHIDReadDatum(bytes, 14))
+            if (bHIDReadDatum(bytes, 14, 22))
             {
                 return;
             }
@@ -126,7 +126,7 @@ namespace Config
             bytes[7] = 0xFF;
 
             length = frame_long;
-            if (bHIDReadDatum(bytes, 14))
+            if (bHIDReadDatum(bytes, 14, 24))
             {
                 return;
             }
@@ -777,6 +777,7 @@ namespace Config
                                 }
                                         bUSBSendData(AckBuff, HIDPACKSIZE);
 
+                                        flag_send = (Byte)9;
                                         read_time_out = 20;
                                         vFetchDriverParam();
 

@@ -844,7 +844,7 @@ namespace Config
             }
             return status;
         }
-        public void vFetchDriverParam()
+        public void vFetchDriverParam(byte view = 15)
         {
             int i;
            
@@ -922,7 +922,7 @@ namespace Config
                                         if (u8Chk == RBUF[iLen - 1])
                                         {
                                             flag_send = 0;
-                                            flag_read_ok = 15;
+                                            flag_read_ok = view;
 
                                         }
                                         break;
@@ -984,14 +984,18 @@ namespace Config
                                         break;
                                     
                                     case 9:
+                                    case 18:
+                                    case 21:
+                                    case 23:
                                         // This reply is checked only for the letters O and K at
-                                        // indices 0 and 2, and no checksum is used.
+                                        // indices 0 and 2, and no checksum is used. The PWM, dim
+                                        // line and switch writes show their own result, as over COM.
                                         if ((RBUF[0] == 'O')
                                           && (RBUF[2] == 'K')
                                           )
                                         {
+                                            flag_read_ok = (byte)(flag_send == 9 ? 4 : flag_send);
                                             flag_send = 0;
-                                            flag_read_ok = 4;
 
                                         }
                                         break;

@@ -6,7 +6,8 @@
 // stays empty. The simulated tool is a relay: a header report (A5 5A AA, the frame length in byte 7)
 // announces a frame, the next reports carry it, the tool sends it to the driver at 9600 baud and
 // hands the answer back, without the echo of the frame, as a header report (A5 5A, the length in
-// DataBuf[8]) and 64-byte reports whose last byte is the sum of the answer.
+// DataBuf[8]) and 64-byte reports whose last byte is the sum of the answer; a write the driver
+// took is answered with O and K instead.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -120,6 +121,12 @@ namespace CyUSB
                 if (answer.Count == 0)
                 {
                     return;
+                }
+                // A write the driver took (its answer's one data byte is 'U') the tool answers with
+                // O and K.
+                if (answer.Count == 10 && answer[0] == 0x5A && answer[8] == 'U')
+                {
+                    answer = new List<byte> { (byte)'O', 0xFF, (byte)'K', 0xFF };
                 }
                 answer.Add((byte)answer.Sum(b => b));
                 byte[] header = new byte[65];
