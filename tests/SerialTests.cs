@@ -108,6 +108,16 @@ public class SerialTests
             Assert.EndsWith("Read parameters Success", Ui.Log(f));
             Assert.Equal("500", Ui.Text(f, "Iset1"));
             Assert.Equal("20", Ui.Text(f, "textBox_on_value"));
+            // With two outputs the frame runs past 180 positions; its last value is maxpo2.
+            Ui.Get<ComboBox>(f, "comboBox_model").SelectedIndex = 3;
+            Ui.Get<NumericUpDown>(f, "maxpo2").Value = 120;
+            Ui.Click(f, "button_configure_param_Click");
+            Ui.Pump(300);
+            Assert.EndsWith("Configure parameters Success", Ui.Log(f));
+            Ui.Get<NumericUpDown>(f, "maxpo2").Value = 100;
+            Ui.Click(f, "button_read_driver_Click");
+            Ui.Pump(300);
+            Assert.Equal("120", Ui.Text(f, "maxpo2"));
         });
     }
 
@@ -269,6 +279,43 @@ public class SerialTests
         using (Ui.Start("driver", Port, "--silent"))
         {
             Ui.Run(() => new Multi(), m => Assert.Equal("Connection failed", LauncherRead(m)));
+        }
+    }
+
+    // A 9600-baud answer that is not the expected one (here the driver's answer to another read)
+    // shows ConnectFailed; the port's thread leaves the label to the form's thread.
+    [Fact]
+    public void M3_LauncherShowsConnectFailedForAnotherAnswer()
+    {
+        using (Ui.Start("driver", Port))
+        {
+            Ui.Run(() => new Multi(), m =>
+            {
+                SerialPort sp = Ui.Get<SerialPort>(m, "serialPort1");
+                sp.PortName = Port;
+                sp.BaudRate = 9600;
+                sp.Open();
+                sp.Write(new byte[] { 0x5A, 0xFF, 0x03, 0xFF, 0x00, 0xFF, 0x00, 0xFF }, 0, 8);
+                Ui.Pump(500);
+                Exception err = null;
+                bool check = Control.CheckForIllegalCrossThreadCalls;
+                Control.CheckForIllegalCrossThreadCalls = true;
+                Thread events = new Thread(() =>
+                {
+                    try
+                    {
+                        typeof(Multi).GetMethod("serialPort1_DataReceived", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m, new object[] { sp, null });
+                    }
+                    catch (Exception e) { err = e; }
+                });
+                events.Start();
+                Ui.Wait(() => !events.IsAlive, 3000);
+                Control.CheckForIllegalCrossThreadCalls = check;
+                Ui.Pump(200);
+                Assert.Null(err);
+                Assert.Equal("Connection failed", Ui.Get<Label>(m, "lb_log").Text);
+                sp.Close();
+            });
         }
     }
 }

@@ -275,7 +275,7 @@ namespace Config
         }
 
         /// <summary>
-        /// An index outside lnfc, or a device error, is swallowed by the empty catch.
+        /// An index outside lnfc, or a device error, shows ConnectFailed.
         /// </summary>
         public void Connect_port()
         {
@@ -305,7 +305,7 @@ namespace Config
                 }
                 catch
                 {
-
+                    showLog((byte)2, MfRs.GetString("ConnectFailed"));
                 }
             }
         }
@@ -635,7 +635,10 @@ namespace Config
                     else
                     {
                         System.Threading.Thread.Sleep(1000);
-                        showLog(2, MfRs.GetString("ConnectFailed"));
+                        this.BeginInvoke((MethodInvoker)(() =>
+                        {
+                            showLog(2, MfRs.GetString("ConnectFailed"));
+                        }));
                     }
                 }
             }
