@@ -53,8 +53,34 @@ public class NfcTests
                 int n = lnfc.Cast<object>().ToList().FindIndex(r => Ui.Get<string>(r, "ReaderName") == "/dev/ttySCOM61");
                 Assert.True(n > 0);
                 ConfigureAndRead(f, "NFC" + n);
+                Ui.Call(f, "Close_port");
+                Assert.False(Ui.Get<System.IO.Ports.SerialPort>(f, "serialPort2").IsOpen);
             });
         }
+    }
+
+    /// <summary>
+    /// A record marker (0x5A) inside the dim line's data, near the end of the tag's records, does
+    /// not break the read of the parameters.
+    /// </summary>
+    [Fact]
+    public void FeigReaderReadsPastAMarkerByteInTheData()
+    {
+        SimReader.NewTag();
+        Ui.Run(f =>
+        {
+            Ui.Production(f);
+            Ui.Get<ComboBox>(f, "comboBox_model").SelectedIndex = 2;
+            Ui.Select(f, "NFC0");
+            Ui.Get<TextBox>(f, "tb_DimLine10").Text = "858";
+            Ui.Get<TextBox>(f, "tb_DimLine11").Text = "918";
+            Ui.Click(f, "button_configure_param_Click");
+            Ui.Pump(200);
+            Assert.Contains("Configure parameters Success", Ui.Log(f));
+            Ui.Click(f, "button_read_driver_Click");
+            Ui.Pump(200);
+            Assert.Contains("Read parameters Success", Ui.Log(f));
+        });
     }
 
     /// <summary>

@@ -126,8 +126,8 @@ namespace Config
             openFileDialog1.FilterIndex = 1;
             if (System.IO.File.Exists(".path"))
             {
-                // The last chosen file path is kept in ".path" in the working directory and reused
-                // as the dialog's starting folder.
+                // The folder of the last chosen file is kept in ".path" in the working directory
+                // and reused as the dialog's starting folder.
                 lastPath = System.IO.File.ReadAllText(".path");
             }
             if (!string.IsNullOrEmpty(lastPath))
@@ -137,8 +137,8 @@ namespace Config
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 fName = openFileDialog1.FileName;
-                lastPath = fName;
-                System.IO.File.WriteAllText(".path", fName);
+                lastPath = System.IO.Path.GetDirectoryName(fName);
+                System.IO.File.WriteAllText(".path", lastPath);
                 isFileHaveName = true;
                 if (isFileHaveName)
                 {
@@ -179,8 +179,11 @@ namespace Config
                 {
                     bgTransWorker.CancelAsync();
                     // Closing the reader makes the worker's next ReadBytes throw, which also stops
-                    // the transfer.
-                    brFile.Close();//property close
+                    // the transfer. Before the worker's first reader there is none to close.
+                    if (brFile != null)
+                    {
+                        brFile.Close();//property close
+                    }
                 }
             }
         }
@@ -280,13 +283,16 @@ namespace Config
             if (!vProbeComm())
             {
                 Console.WriteLine("##COMM Error");
+                return;
             }
             try
             {
                 binStr = File.Open(fName, FileMode.Open);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                return;
             }
             BinaryReader brFile = new BinaryReader(binStr);
             this.brFile = brFile;

@@ -753,29 +753,21 @@ namespace Config
                                         if (myHidDevice.GetInput((int)myHidDevice.Inputs.ID))
                                         {
                                         }
-                                        // The second piece is read from offset HIDPACKSIZE, but
-                                        // the third from a fixed offset of 128 for 52 bytes
-                                        // (positions 128 to 179). The pieces join without gap or
-                                        // overlap only while HIDPACKSIZE is 64.
+                                        // The frame follows in HIDPACKSIZE pieces, as many as
+                                        // send_long needs (four for three outputs).
                                         bUSBSendData(bytes, HIDPACKSIZE);
-                                        System.Threading.Thread.Sleep(50);
-                                        if (myHidDevice.GetInput((int)myHidDevice.Inputs.ID))
+                                        for (int piece = HIDPACKSIZE; piece < send_long; piece += HIDPACKSIZE)
                                         {
+                                            System.Threading.Thread.Sleep(50);
+                                            if (myHidDevice.GetInput((int)myHidDevice.Inputs.ID))
+                                            {
+                                            }
+                                            Array.Clear(AckBuff, 0, AckBuff.Length);
+                                            for (length = 0; length < HIDPACKSIZE; length++) {
+                                                AckBuff[length] = bytes[length + piece];
+                                            }
+                                            bUSBSendData(AckBuff, HIDPACKSIZE);
                                         }
-                                        Array.Clear(AckBuff, 0, AckBuff.Length);
-                                        for (length = 0; length < HIDPACKSIZE; length++) {
-                                            AckBuff[length] = bytes[length + HIDPACKSIZE];
-                                        }
-                                        bUSBSendData(AckBuff, HIDPACKSIZE);
-                                        System.Threading.Thread.Sleep(50);
-                                        if (myHidDevice.GetInput((int)myHidDevice.Inputs.ID))
-                                        {
-                                        }
-                                        Array.Clear(AckBuff, 0, AckBuff.Length);
-                                        for (length = 0; length < 64 - 12; length++) {
-                                            AckBuff[length] = bytes[length + 128];
-                                }
-                                        bUSBSendData(AckBuff, HIDPACKSIZE);
 
                                         flag_send = (Byte)9;
                                         read_time_out = 20;
@@ -979,8 +971,9 @@ namespace Config
                     }
                 }
             }
-            catch
+            catch (System.Exception x)
             {
+                MessageBox.Show(x.Message);
             }
         }
 

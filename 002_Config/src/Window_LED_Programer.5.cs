@@ -200,7 +200,7 @@ namespace Config
         #region		//发送开关灯参数到输出函数
         /// <summary>
         /// Builds the 0x0D switch/light frame. The send and bin rules are the same as for
-        /// send_adjust_pwm, but exceptions are swallowed silently.
+        /// send_adjust_pwm, and an exception is shown in a message.
         /// </summary>
         public void send_SwitchLight(byte flag_data_type)
         {
@@ -362,8 +362,9 @@ namespace Config
                 }
                 #endregion
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion

@@ -625,9 +625,10 @@ namespace Config
 				}
 				catch
 				{
+					this.ShowLog(this.MfRs.GetString("BRIVOVIK_NFC_Connect"), 2);
+					this.cfgINTERFACE = Window_LED_Programer.COMMINTERFACE.INT_NONE;
+					return;
 				}
-				// The interface is marked as NFC even when the connection attempt threw, because
-				// the catch swallows the error.
 				this.cfgINTERFACE = Window_LED_Programer.COMMINTERFACE.INT_NFC;
 				return;
 			}
@@ -648,6 +649,8 @@ namespace Config
 				}
 				catch
 				{
+					this.ShowLog(this.comboBox_com.Text + " " + this.MfRs.GetString("Connect"), 2);
+					this.cfgINTERFACE = Window_LED_Programer.COMMINTERFACE.INT_NONE;
 				}
 			}
 		}
@@ -722,9 +725,9 @@ namespace Config
 						portNfc.CloseObj();
 						portNfc.CloseDev();
 						((Form)portNfc).Close();
-						if (this.serialPort.IsOpen)
+						if (this.serialPort2.IsOpen)
 						{
-							this.serialPort.Close();
+							this.serialPort2.Close();
 						}
 					}
 					return;
@@ -850,6 +853,7 @@ namespace Config
 			}
 			catch (Exception)
 			{
+				this.ShowLog(this.MfRs.GetString("COM Error"), 2);
 			}
 		}
 	}

@@ -26,7 +26,10 @@ namespace Config
             // Index is -1 when there is no item to draw.
             if (e.Index < 0) return;
             e.DrawBackground();
-            e.Graphics.DrawString(comboBox_model.Items[e.Index].ToString(), new System.Drawing.Font("Arial", 8.25F), System.Drawing.Brushes.Black, e.Bounds);
+            using (System.Drawing.Font font = new System.Drawing.Font("Arial", 8.25F))
+            {
+                e.Graphics.DrawString(comboBox_model.Items[e.Index].ToString(), font, System.Drawing.Brushes.Black, e.Bounds);
+            }
             e.DrawFocusRectangle();
         }
 

@@ -59,14 +59,14 @@ namespace Config
                 richTextBox1.Text = "FEIG";
                 try
                 {
-                    // Connection errors are swallowed, so cfgINTERFACE keeps its earlier value
+                    // A connection error is shown, and cfgINTERFACE keeps its earlier value
                     // when ConnectUSB throws.
                     if (!NFCReader.IPort.IsConnected()) NFCReader.IPort.ConnectUSB(0);
                     cfgINTERFACE = COMMINTERFACE.INT_NFC;
                 }
                 catch
                 {
-
+                    MessageBox.Show("#NFC Reader except!");
                 }
             }
             else
@@ -170,7 +170,14 @@ namespace Config
             }
             else
             {
-                if (!NFCReader.IPort.IsConnected()) NFCReader.IPort.ConnectUSB(0);
+                try
+                {
+                    if (!NFCReader.IPort.IsConnected()) NFCReader.IPort.ConnectUSB(0);
+                }
+                catch
+                {
+
+                }
             }
         }
 
@@ -303,9 +310,9 @@ namespace Config
                     thisCheck = 0;
                     recCmd = read_buf[recBytesCounter + 1];
                     dataLen = read_buf[recBytesCounter + 2];
-                    // A record whose stated data length is larger than the whole area is skipped
+                    // A record whose stated data would run past the end of the area is skipped
                     // instead of being summed past the end.
-                    if (dataLen > Len) continue;
+                    if (recBytesCounter + 4 + dataLen > Len) continue;
                     blockLen = read_buf[recBytesCounter + 3];
                     ii = recBytesCounter + 4;
                     for (SSS = 0; SSS < dataLen; ++SSS, ii++)
