@@ -8,8 +8,8 @@ using static Ui;
 using Utility = utility::Config.Window_LED_Programer;
 
 /// <summary>
-/// U7-U11: the calibration and switch pages against the simulated driver, which logs the requests
-/// it takes.
+/// The calibration and switch pages against the simulated driver, which logs the requests it
+/// takes.
 /// </summary>
 public class CalibrationTests
 {
@@ -57,7 +57,7 @@ public class CalibrationTests
     }
 
     [Fact]
-    public void U7_VoltageTableReadsBackAndStepButtonSendsItsStep()
+    public void VoltageTableReadsBackAndStepButtonSendsItsStep()
     {
         string[] log = Production("/dev/ttySCOM51", "LED-75W-2100mA", "tp_adjustU", f =>
         {
@@ -69,7 +69,7 @@ public class CalibrationTests
     }
 
     [Fact]
-    public void U8_CurrentTableReadsBackAndStepButtonSendsItsStep()
+    public void CurrentTableReadsBackAndStepButtonSendsItsStep()
     {
         string[] log = Production("/dev/ttySCOM52", "LED-75W-2100mA", "tp_adjustI", f =>
         {
@@ -81,7 +81,7 @@ public class CalibrationTests
     }
 
     [Fact]
-    public void U9_PwmTableReadsBackCalculatesFromMeasuredCurrentAndSendsPerMille()
+    public void PwmTableReadsBackCalculatesFromMeasuredCurrentAndSendsPerMille()
     {
         string[] log = Production("/dev/ttySCOM53", "LED-75W-2100mA", "tp_adjustI", f =>
         {
@@ -98,7 +98,7 @@ public class CalibrationTests
     }
 
     [Fact]
-    public void U10_DimLineReadsBack()
+    public void DimLineReadsBack()
     {
         Production("/dev/ttySCOM54", "LED-75W-2100mA", "tp_adjustDimLine", f =>
         {
@@ -107,7 +107,7 @@ public class CalibrationTests
     }
 
     [Fact]
-    public void U11_SwitchAndLightReadBackAndSwitchEnablesItsOutputs()
+    public void SwitchAndLightReadBackAndSwitchEnablesItsOutputs()
     {
         Production("/dev/ttySCOM55", "LED-100W-Switch", "tp_switch", f =>
         {

@@ -65,7 +65,7 @@ public class FirmwareTests
     }
 
     [Fact]
-    public void U20_UpdateSendsTheFileToTheLastComPort()
+    public void UpdateSendsTheFileToTheLastComPort()
     {
         Ui.Run(f => Update(f, 300, () =>
         {
@@ -78,7 +78,7 @@ public class FirmwareTests
     }
 
     [Fact]
-    public void U20_FileOfWholeChunksEndsAtHundredPercent()
+    public void FileOfWholeChunksEndsAtHundredPercent()
     {
         Ui.Run(f => Update(f, 256));
     }

@@ -36,7 +36,7 @@ public class LauncherTests
     }
 
     [Fact]
-    public void M1_StartScanListsFeigReaderAndComPorts()
+    public void StartScanListsFeigReaderAndComPorts()
     {
         WithScannedForm(f =>
         {
@@ -49,7 +49,7 @@ public class LauncherTests
     }
 
     [Fact]
-    public void M2_ScanEmptiesAndRefillsTheList()
+    public void ScanEmptiesAndRefillsTheList()
     {
         WithScannedForm(f =>
         {
@@ -63,7 +63,7 @@ public class LauncherTests
     }
 
     [Fact]
-    public void M4_LanguageSwitchesTextsAndIsStored()
+    public void LanguageSwitchesTextsAndIsStored()
     {
         WithScannedForm(f =>
         {

@@ -7,8 +7,8 @@ using Xunit;
 using Utility = utility::Config.Window_LED_Programer;
 
 /// <summary>
-/// Jobs U3 and U4 over NFC (read, configure) through the FEIG USB reader and the SP reader, and
-/// U19 (auto-programming).
+/// Read and configure over NFC through the FEIG USB reader and the SP reader, and
+/// auto-programming.
 /// </summary>
 public class NfcTests
 {

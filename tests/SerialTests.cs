@@ -12,7 +12,7 @@ using Multi = launcher::Config.Multi;
 using Utility = utility::Config.Window_LED_Programer;
 
 /// <summary>
-/// The utility's and the launcher's jobs over COM against the simulated driver (stubs/devices).
+/// What the utility and the launcher do over COM against the simulated driver (stubs/devices).
 /// </summary>
 public class SerialTests
 {
@@ -47,7 +47,7 @@ public class SerialTests
     }
 
     [Fact]
-    public void U3_ReadDriverShowsItsStoredParameters()
+    public void ReadDriverShowsItsStoredParameters()
     {
         WithDriver(f =>
         {
@@ -57,7 +57,7 @@ public class SerialTests
     }
 
     [Fact]
-    public void U4_ConfigureThenReadGivesBackTheFormsValues()
+    public void ConfigureThenReadGivesBackTheFormsValues()
     {
         WithDriver(f =>
         {
@@ -92,7 +92,7 @@ public class SerialTests
 
     // What Configure writes through the tool, Read gives back.
     [Fact]
-    public void U4_OverTheHidToolConfigureThenReadGivesBackTheFormsValues()
+    public void OverTheHidToolConfigureThenReadGivesBackTheFormsValues()
     {
         OverHidTool(f =>
         {
@@ -124,7 +124,7 @@ public class SerialTests
     // Through the tool the current table is written with a result line and read back into the
     // current boxes, not the voltage boxes.
     [Fact]
-    public void U8_OverTheHidToolTheCurrentTableReadsBackIntoItsOwnBoxes()
+    public void OverTheHidToolTheCurrentTableReadsBackIntoItsOwnBoxes()
     {
         OverHidTool(f =>
         {
@@ -146,7 +146,7 @@ public class SerialTests
     }
 
     [Fact]
-    public void U4_RefusedEntryStopsTheWriteWithItsMessage()
+    public void RefusedEntryStopsTheWriteWithItsMessage()
     {
         WithDriver(f =>
         {
@@ -159,13 +159,13 @@ public class SerialTests
     }
 
     [Fact]
-    public void U5_ReadSystemShowsTheDriversValues()
+    public void ReadSystemShowsTheDriversValues()
     {
         WithDriver(f => ReadShows(f, "button_read_system_param_Click", "Read system parameters", "textBox_current_temp", "63", "tb_current_U", "48", "tb_current_I", "700"));
     }
 
     [Fact]
-    public void U6_ReadInputShowsTheDriversValuesWithThePower()
+    public void ReadInputShowsTheDriversValuesWithThePower()
     {
         WithDriver(f =>
         {
@@ -176,7 +176,7 @@ public class SerialTests
     }
 
     [Fact]
-    public void U13_ProductionLoadCountsOneProgrammedDriver()
+    public void ProductionLoadCountsOneProgrammedDriver()
     {
         WithDriver(f =>
         {
@@ -234,7 +234,7 @@ public class SerialTests
     }
 
     [Fact]
-    public void M3_LauncherOpensTheUtilityForANewDriver()
+    public void LauncherOpensTheUtilityForANewDriver()
     {
         string path = Environment.GetEnvironmentVariable("PATH");
         using (Ui.Start("driver", Port))
@@ -254,7 +254,7 @@ public class SerialTests
     // An older driver answers the probe only: without its utility folder the launcher says so;
     // with it, the port name goes into com.txt there and that utility starts.
     [Fact]
-    public void M3_LauncherHandsAnOlderDriverToTheOlderUtility()
+    public void LauncherHandsAnOlderDriverToTheOlderUtility()
     {
         string path = Environment.GetEnvironmentVariable("PATH");
         using (Ui.Start("driver", Port, "--old"))
@@ -274,7 +274,7 @@ public class SerialTests
     }
 
     [Fact]
-    public void M3_LauncherShowsConnectFailedWithoutAnswer()
+    public void LauncherShowsConnectFailedWithoutAnswer()
     {
         using (Ui.Start("driver", Port, "--silent"))
         {
@@ -285,7 +285,7 @@ public class SerialTests
     // A 9600-baud answer that is not the expected one (here the driver's answer to another read)
     // shows ConnectFailed; the port's thread leaves the label to the form's thread.
     [Fact]
-    public void M3_LauncherShowsConnectFailedForAnotherAnswer()
+    public void LauncherShowsConnectFailedForAnotherAnswer()
     {
         using (Ui.Start("driver", Port))
         {

@@ -10,7 +10,7 @@ public class UtilityTests
     const string Com = "/dev/ttySCOM31";
 
     [Fact]
-    public void U1_StartPlacesControlsFillsModelsAndConnectsFirstPort()
+    public void StartPlacesControlsFillsModelsAndConnectsFirstPort()
     {
         using (Start("driver", Com))
         {
@@ -31,7 +31,7 @@ public class UtilityTests
     }
 
     [Fact]
-    public void U2_PortsConnectSwitchTheNfcViewAndToggle()
+    public void PortsConnectSwitchTheNfcViewAndToggle()
     {
         using (Start("driver", Com))
         {
@@ -51,7 +51,7 @@ public class UtilityTests
     }
 
     [Fact]
-    public void U15_ModelSetsLimitsChannelsPagesAndCurve()
+    public void ModelSetsLimitsChannelsPagesAndCurve()
     {
         Run(f =>
         {
@@ -75,7 +75,7 @@ public class UtilityTests
     }
 
     [Fact]
-    public void U21_LanguageSwitchesTextsAndItems()
+    public void LanguageSwitchesTextsAndItems()
     {
         Run(f =>
         {

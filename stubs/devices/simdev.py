@@ -64,7 +64,7 @@ class Driver:
         self.fw_raw = bytearray()
         # Stored data as the reads return it, until the program writes its own.
         self.store = {
-            # Parameter block (notes/serial.md 3.5): Iset1 700 mA, max power 100, timing 7 days,
+            # Parameter block: Iset1 700 mA, max power 100, timing 7 days,
             # OTP 100 C, Jobs 0x0004, version 1.2, model 0, rated 100 W / 48 V / 2100 mA, nout 1.
             0x01: list(bytes.fromhex(
                 '03ff02bc00640a0405070700006400785000f03c016832'
