@@ -67,10 +67,7 @@ namespace Config
         /// </summary>
         private decimal getptm(decimal[] tm)
         {
-            int x0 = idsta;
-            int x1 = Timing_Len_Max - 1;
-            decimal ptm = tm[x1] - tm[x0];
-            return ptm;
+            return tm[Timing_Len_Max - 1] - tm[idsta];
         }
 
 
@@ -126,8 +123,7 @@ namespace Config
         public double getRMax()
         {
             float Iset = (float)Convert.ToDouble(Iset1.Value);
-            float I = ed_I;
-            ushort setm = (ushort)Math.Round(1023 * (Iset / I));
+            ushort setm = (ushort)Math.Round(1023 * (Iset / ed_I));
             if (setm > 1023) setm = 1023;
             float y_max = setm / 1023f * 100;
 
@@ -136,9 +132,7 @@ namespace Config
 
         private decimal getYval(decimal tr, int id)
         {
-            decimal ty = tr;
-
-            return ty;
+            return tr;
 
         }
         
@@ -146,8 +140,7 @@ namespace Config
         private int getMinute(DateTime date2, DateTime date1)
         {
             // Truncates toward zero, so 90 seconds gives 1 and -90 seconds gives -1.
-            int minute = (int)(date2 - date1).TotalMinutes;
-            return minute;
+            return (int)(date2 - date1).TotalMinutes;
         }
         //里面会调用 display
         private void compute(decimal[] ttd1, decimal[] rtd, int id)
@@ -240,8 +233,8 @@ namespace Config
             ptm = getptm(ttd1);
             ptm4 = ptm * 4 / 5;
             ptm2 = (decimal)Convert.ToUInt16(ptma.Text);
-            // A zero ptma counts as the full span, which also keeps the division at 228 away from
-            // zero.
+            // A zero ptma counts as the full span, which also keeps the division by ptm2 below
+            // away from zero.
             if (ptm2 == decimal.Zero) ptm2 = ptm;
             // The stretched span is ptma only when it is above four fifths of the full span;
             // otherwise the full span is used.
@@ -294,11 +287,10 @@ namespace Config
         private double getYval(decimal[] ttd1, decimal x, bool bcheck, decimal[] rtd)
         {
 
-            decimal i02;
-            double curx;
+            decimal level;
 
             int i0;
-            i02 = 100;
+            level = 100;
 
             for (i0 = idsta; i0 < Timing_Len_Max; i0++)
             {
@@ -310,12 +302,12 @@ namespace Config
                     if (last_index != idsta)
                     {
                             last_index = idsta;
-                            i02 = rtd[last_index];
+                            level = rtd[last_index];
                         }
                     }
                     else
                     {
-                        i02 = rtd[idsta];
+                        level = rtd[idsta];
                     }
                     break;
                 }
@@ -327,12 +319,12 @@ namespace Config
                         if (last_index != i0-1)
                         {
                             last_index = i0-1;
-                            i02 = rtd[last_index];
+                            level = rtd[last_index];
                         }
                     }
                     else
                     {
-                        i02 = rtd[i0 - 1];
+                        level = rtd[i0 - 1];
                     }
                     break;
                 }
@@ -345,26 +337,24 @@ namespace Config
                     if (last_index != i0-1)
                     {
                         last_index = i0-1;
-                        i02 = rtd[last_index];
+                        level = rtd[last_index];
                     }
                 }
                 else
                 {
-                    i02 = rtd[i0 - 1];
+                    level = rtd[i0 - 1];
                 }
             }
-            i02 = Math.Round(i02, 1, MidpointRounding.AwayFromZero);
-            curx = (double)i02;
+            level = Math.Round(level, 1, MidpointRounding.AwayFromZero);
 
-            return curx;
+            return (double)level;
         }
 
 
 
         private void line_td(Chart chart, ArrayList Lth, int len)
         {
-            double ct;
-            ct= drawTim(chart, "sTim1", Lth, rtd1, len, 1);
+            drawTim(chart, "sTim1", Lth, rtd1, len, 1);
             drawSmn(chart, "smn1",  1);
             return;
         }
@@ -433,7 +423,7 @@ namespace Config
         {
             DateTime dt=new DateTime();
             DateTime dtf=new DateTime();
-            double doub, curmax = 0;
+            double curmin, curmax = 0;
             DataPoint di;
             int p0;
 
@@ -455,7 +445,7 @@ namespace Config
             }
 
             series.XValueType = ChartValueType.Time;
-            doub = 0;
+            curmin = 0;
             series.Points.Clear();
             p0 = 0;
 
@@ -482,14 +472,14 @@ namespace Config
 
                         if(i==1)
                         {
-                            doub =tmdb;
+                            curmin =tmdb;
                             curmax = tmdb;
 
                         }
                         else
                         {
 
-                            if (doub > tmdb) doub = tmdb;
+                            if (curmin > tmdb) curmin = tmdb;
                             if (curmax< tmdb) curmax = tmdb;
                         }
                     }
@@ -520,11 +510,11 @@ namespace Config
             curmax = dt.ToOADate();
             di = new DataPoint(curmax, ydb1);
             series.Points.Insert(p0++, di);
-            if (curx < doub) doub = curx;
+            if (curx < curmin) curmin = curx;
             ChartArea chartArea = chart.ChartAreas.FindByName("ChartArea1");
             
             chartArea.AxisX.Maximum = curmax;
-            chartArea.AxisX.Minimum = doub;
+            chartArea.AxisX.Minimum = curmin;
             if (bma)
             {
                 chartArea.AxisY.Maximum = irated;
@@ -574,13 +564,10 @@ namespace Config
         /// </summary>
         public bool draw(Chart chart)
         {
-            bool ct = false;
-            decimal[] ttd1 = new decimal[Timing_Len_Max + 1];
             tx2rtd_timing(ttd, rtd1,1);
             compute(ttd, rtd1,1);
             line_td(chart, Lth, Timing_Len_Max);
-            ct = true;
-            return ct;
+            return true;
         }
 
         internal void disable()
@@ -674,8 +661,7 @@ namespace Config
         {
             DateTime dt1 = new DateTime(dt2.Year, dt2.Month, dt2.Day, 0, 0, 0);
             TimeSpan ts = dt.Subtract(dt1);
-            int i = ts.Days;
-            return i;
+            return ts.Days;
         }
 
         /// <summary>
@@ -685,7 +671,7 @@ namespace Config
         /// </summary>
         internal void update_midnight()
         {
-            int i02 = 0;
+            int minutes = 0;
             
             DateTime dt0;
             getdtx(out dt0, 1);
@@ -696,9 +682,9 @@ namespace Config
             TimeSpan ts2 = dt1-dt0;
 
             ts2 = new TimeSpan(ts2.Hours, ts2.Minutes, ts2.Seconds);
-            i02 = ts2.Hours * 60 + ts2.Minutes;
-            i02 = i02 / 2;
-            ts2 = new TimeSpan(i02 / 60, i02 % 60, 0);
+            minutes = ts2.Hours * 60 + ts2.Minutes;
+            minutes = minutes / 2;
+            ts2 = new TimeSpan(minutes / 60, minutes % 60, 0);
 
             midnight.Value = dt0+ ts2;
 

@@ -136,13 +136,10 @@ namespace Config
         void checkNew()
         {
             byte[] buf = new byte[30];
-            byte bCrc = 0;
-            byte ii = 0;
             // This frame is 8 bytes and carries no checksum byte.
             byte len = (byte)0x08;
             try
             {
-                bCrc = (byte)0;
                 buf[0] = (byte)0x5A; buf[1] = (byte)0xFF;
                 buf[2] = (byte)0x01; buf[3] = (byte)0xFF;
                 buf[4] = (byte)0x00; buf[5] = (byte)0xFF;
@@ -169,8 +166,7 @@ namespace Config
         }
         private void bt_openUI_Click(object sender, EventArgs e)
         {
-            byte bt = 0;
-            openUI(bt);
+            openUI(0);
         }
 
         /// <summary>
@@ -264,8 +260,7 @@ namespace Config
             {
                 if (comboBox_com.Text.Contains("NFC"))
                 {
-                    String str = comboBox_com.Text.Replace("NFC", "");
-                    port = int.Parse(str);
+                    port = int.Parse(comboBox_com.Text.Replace("NFC", ""));
                 }
             }
             catch (Exception)
@@ -286,7 +281,6 @@ namespace Config
                 {
                     if (lnfc[port].dstr == "FEIG")
                     {
-                        List<string> nn = iFeig.ldev;
                         if (serialPort2.IsOpen)
                         {
                             serialPort2.Close();
@@ -384,30 +378,30 @@ namespace Config
         /// </summary>
         private int doFindPort(int sta)
         {
-            int sta_1 = sta;
+            int nextSta = sta;
             if (sta <= 0)
             {
                 findPort(0);
-                sta_1 = 1;
+                nextSta = 1;
             }
             else if (sta <= 1)
             {
                 findPort(1);
-                sta_1 = 2;
+                nextSta = 2;
             }
             else
             {
                 if (nport != 0)
                 {
-                    sta_1 = 3;
+                    nextSta = 3;
 
                 }
                 else
                 {
-                    sta_1 = 0;
+                    nextSta = 0;
                 }
             }
-            return sta_1;
+            return nextSta;
         }
 
         /// <summary>
@@ -416,8 +410,7 @@ namespace Config
         /// </summary>
         private bool updatePC(bool bfind, string name)
         {
-            bool bfind_1 = bfind;
-            if (bfind_1)
+            if (bfind)
             {
                 ;
             }
@@ -437,20 +430,20 @@ namespace Config
                     {
 
                     }
-                    bfind_1 = true;
+                    bfind = true;
                 }
 
             }
-            return bfind_1;
+            return bfind;
         }
 
         /// <summary>
         /// nport keeps a running index across FEIG readers, SP readers and COM ports, so each
         /// device gets a distinct number.
         /// </summary>
-        private int findPort(byte port)
+        private int findPort(byte stage)
         {
-            if (port == 0)
+            if (stage == 0)
             {
                 PortNfc nfc;
                 List<String> ldev = iFeig.getLdev(maxnp);
@@ -463,7 +456,7 @@ namespace Config
                 }
                 nport += ldev.Count;
             }
-            if (port == 0)
+            if (stage == 0)
             {
                 PortNfc nfc;
                 MyComR ldosMR = new MyComR(iCmd, MyStr.nfcIn, MyStr.nfcOut, false);
@@ -481,7 +474,7 @@ namespace Config
                 nport += ldev.Count;
 
             }
-            if (port == 1)
+            if (stage == 1)
             {
                 PortCom com;
                 PortCom com1 = new PortCom(iCmd, MfRs, ipart, gbdebug, gbfinddrv);
@@ -698,11 +691,11 @@ namespace Config
         /// </summary>
         public void get_language()
         {
-            String path_1 = Path.Combine(filePath_language, "Language");
+            String folder_language = Path.Combine(filePath_language, "Language");
             try
             {
                 string fileName;
-                String[] txtFiles = Directory.GetFiles(path_1, "*.txt");
+                String[] txtFiles = Directory.GetFiles(folder_language, "*.txt");
                 foreach (string txtFile in txtFiles)
                 {
                     fileName = Path.GetFileName(txtFile);
@@ -729,14 +722,14 @@ namespace Config
         /// </summary>
         public void update_language()
         {
-            String path_1 = Path.Combine(filePath_language, "Language");
+            String folder_language = Path.Combine(filePath_language, "Language");
 
             // Without a Language folder, the choice is not saved.
-            if (!Directory.Exists(path_1))
+            if (!Directory.Exists(folder_language))
             {
                 return;
             }
-            String[] txtFiles = Directory.GetFiles(path_1, "*.txt");
+            String[] txtFiles = Directory.GetFiles(folder_language, "*.txt");
             string filePath;
             foreach (string txtFile in txtFiles)
             {
@@ -747,14 +740,14 @@ namespace Config
             }
             if (flag_language == 0)
             {
-                filePath = path_1 + "\\en_US.txt";
+                filePath = folder_language + "\\en_US.txt";
                 using (File.Create(filePath))
                 {
                 }
             }
             else
             {
-                filePath = path_1 + "\\zh_ZN.txt";
+                filePath = folder_language + "\\zh_ZN.txt";
                 using (File.Create(filePath))
                 {
                 }
@@ -766,13 +759,13 @@ namespace Config
         /// </summary>
         private void createComTxt(string com)
         {
-            String folder_path = Path.Combine(Folder_LED_programming_Utility, "com.txt");
+            String file_path = Path.Combine(Folder_LED_programming_Utility, "com.txt");
             //在新建的文件里创建文件
             try
             {
                 if (Directory.Exists(Folder_LED_programming_Utility))
                 {
-                    using (FileStream fs = File.Create(folder_path))
+                    using (FileStream fs = File.Create(file_path))
                     {
                         byte[] info = new System.Text.UTF8Encoding(true).GetBytes(com);
                         fs.Write(info, 0, info.Length);

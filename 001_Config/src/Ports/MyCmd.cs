@@ -3,7 +3,7 @@ using System;
 namespace Config
 {
     /// <summary>
-    /// 命令上下文: passed on to the reader and port classes; no member is read yet.
+    /// 命令上下文: passed on to the reader and port classes; no member is read.
     /// </summary>
     public class MyCmd
     {
@@ -13,7 +13,7 @@ namespace Config
     }
 
     /// <summary>
-    /// The SP reader's UID request (nfcIn) and the head of its answer (nfcOut), nfc-usb.md §3.3.
+    /// The SP reader's UID request (nfcIn) and the head of its answer (nfcOut).
     /// </summary>
     public static class MyStr
     {
@@ -22,7 +22,7 @@ namespace Config
     }
 
     /// <summary>
-    /// 部件: passed on to the port classes; no member is read yet.
+    /// 部件: passed on to the port classes; no member is read.
     /// </summary>
     public class Parts
     {
