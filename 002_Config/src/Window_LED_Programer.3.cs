@@ -19,7 +19,7 @@ namespace Config
             // Runs on the serial port's worker thread. It handles one reply to the request marked
             // by flag_send, and reports through flag_read_ok: 0 means pending, 2 or 5 means
             // failure, and the other values name the view that shows the result.
-            byte data_byte = 0;
+            byte bytes_to_read = 0;
             byte check, j ,check_data;
             // Waits before counting the bytes so that most of a reply has arrived. The length
             // checks below compare against BytesToRead taken once here.
@@ -28,7 +28,7 @@ namespace Config
             {
                 // The count is cast to a byte, so it wraps above 255. Every threshold below is
                 // compared against this wrapped value.
-                data_byte = (byte)serialPort.BytesToRead;
+                bytes_to_read = (byte)serialPort.BytesToRead;
             }
             catch (System.Exception ex)
             {
@@ -41,7 +41,7 @@ namespace Config
                 // Each branch fires only when both the request kind matches and enough bytes are
                 // waiting. Otherwise the event returns and leaves flag_send set, so a later
                 // DataReceived event can try again.
-                if (data_byte >= send_long + frame_long && flag_send == 9)    //adjustpoint
+                if (bytes_to_read >= send_long + frame_long && flag_send == 9)    //adjustpoint
                 {
                     // flag_send is cleared before reading, so a second event raised for the same
                     // reply cannot take this branch again.
@@ -111,7 +111,7 @@ namespace Config
                         flag_read_ok = 2;
                     }
                 }
-                else if (data_byte >= frame_long * 2&& flag_send == 10)    //自检
+                else if (bytes_to_read >= frame_long * 2&& flag_send == 10)    //自检
                 {
                     flag_send = 0;
                     flag_read_ok = 0;
@@ -190,7 +190,7 @@ namespace Config
                     }
 
                 }
-                else if (data_byte >= frame_long * 2 && flag_send == 12)    //读取内存
+                else if (bytes_to_read >= frame_long * 2 && flag_send == 12)    //读取内存
                 {
                     flag_send = 0;
                     flag_read_ok = 0;
@@ -253,7 +253,7 @@ namespace Config
                     }
 
                 }
-                else if (data_byte >= read_long && flag_send == 13)    // serial
+                else if (bytes_to_read >= read_long && flag_send == 13)    // serial
                 {
                     flag_send = 0;
                     flag_read_ok = 0;
@@ -283,7 +283,7 @@ namespace Config
                     }
 
                 }
-                else if (data_byte >= send_long + frame_long && flag_send == 14)    //读取问题1
+                else if (bytes_to_read >= send_long + frame_long && flag_send == 14)    //读取问题1
                 {
                     flag_send = 0;
                     flag_read_ok = 0;
@@ -337,7 +337,7 @@ namespace Config
                         flag_read_ok = 2;
                     }
                 }
-                else if (data_byte >= send_long + frame_long && flag_send == 15)    //读取电流
+                else if (bytes_to_read >= send_long + frame_long && flag_send == 15)    //读取电流
                 {
                     flag_send = 0;
                     flag_read_ok = 0;
@@ -398,7 +398,7 @@ namespace Config
                     }
 
                 }
-                else if (data_byte >= send_long + frame_long && flag_send == 16)    //读取问题2
+                else if (bytes_to_read >= send_long + frame_long && flag_send == 16)    //读取问题2
                 {
                     flag_send = 0;
                     flag_read_ok = 0;
@@ -447,7 +447,7 @@ namespace Config
                         flag_read_ok = 2;
                     }
                 }
-                else if (data_byte >= send_long + frame_long && flag_send == 17)    //读取幅值
+                else if (bytes_to_read >= send_long + frame_long && flag_send == 17)    //读取幅值
                 {
                     flag_send = 0;
                     flag_read_ok = 0;
@@ -507,7 +507,7 @@ namespace Config
                     }
 
                 }
-                else if (data_byte >= send_long + frame_long && flag_send == 18)    //读取exinpwm
+                else if (bytes_to_read >= send_long + frame_long && flag_send == 18)    //读取exinpwm
                 {
                     flag_send = 0;
                     flag_read_ok = 0;
@@ -556,7 +556,7 @@ namespace Config
                         flag_read_ok = 2;
                     }
                 }
-                else if (data_byte >= send_long + frame_long && flag_send == 19)    //读取pwm
+                else if (bytes_to_read >= send_long + frame_long && flag_send == 19)    //读取pwm
                 {
                     flag_send = 0;
                     flag_read_ok = 0;
@@ -615,7 +615,7 @@ namespace Config
                         flag_read_ok = 5;           //反馈命令错误
                     }
                 }
-                else if (data_byte >= send_long + frame_long && flag_send == 20)    //读取input
+                else if (bytes_to_read >= send_long + frame_long && flag_send == 20)    //读取input
                 {
                     flag_send = 0;
                     flag_read_ok = 0;
@@ -675,7 +675,7 @@ namespace Config
                     }
 
                 }
-                else if (data_byte >= send_long + frame_long && flag_send == 21)    //读取sclpar1
+                else if (bytes_to_read >= send_long + frame_long && flag_send == 21)    //读取sclpar1
                 {
                     flag_send = 0;
                     flag_read_ok = 0;
@@ -724,7 +724,7 @@ namespace Config
                         flag_read_ok = 2;
                     }
                 }
-                else if (data_byte >= send_long + frame_long && flag_send == 22)    //读取sclpar2
+                else if (bytes_to_read >= send_long + frame_long && flag_send == 22)    //读取sclpar2
                 {
                     flag_send = 0;
                     flag_read_ok = 0;
@@ -784,7 +784,7 @@ namespace Config
                     }
 
                 }
-                else if (data_byte >= send_long + frame_long && flag_send == 23)    //读取问题4
+                else if (bytes_to_read >= send_long + frame_long && flag_send == 23)    //读取问题4
                 {
                     flag_send = 0;
                     flag_read_ok = 0;
@@ -833,7 +833,7 @@ namespace Config
                         flag_read_ok = 2;
                     }
                 }
-                else if (data_byte >= send_long + frame_long && flag_send == 24)    //读取gain
+                else if (bytes_to_read >= send_long + frame_long && flag_send == 24)    //读取gain
                 {
                     flag_send = 0;
                     flag_read_ok = 0;
@@ -951,7 +951,7 @@ namespace Config
                         // flag_send is set before the write, so a fast reply finds the handler
                         // already expecting the self test.
                         flag_send = 10;
-                        send_long = 8;      // 只检查状态  
+                        send_long = frame_long;      // 只检查状态  
                         // read_time_out and time1_count are reset here so that the timeout
                         // counting starts from this request.
                         read_time_out = 30;
@@ -1007,7 +1007,7 @@ namespace Config
                         }
                         // This is the expected reply length that the timeout and progress logic
                         // compares read_num_now against.
-                        read_long = (byte)166;
+                        read_long = 166;
                         read_num_now = 0;                       // 已读字节归零
                         command_byte = 1;
                     }
@@ -1038,7 +1038,7 @@ namespace Config
                         // self-test view for the NFC data.
                         flag_read_ok = 3;
                         Array.Clear(rxBytes, 0, rxBytes.Length);
-                        vNFCRead(ref rxBytes, command_byte, (byte)NFCtype);
+                        vNFCRead(ref rxBytes, command_byte, NFCtype);
                     }
                     else
                     {
@@ -1072,7 +1072,7 @@ namespace Config
         private void Read_adjustvolt(byte index)   // 正常指令下 读取
         {
             byte[] sendBuffer = new byte[30];
-            byte i = 0, p;
+            byte check = 0, p;
             sendBuffer[0] = 0x5A;
             sendBuffer[1] = 0xFF;
             sendBuffer[2] = 0x03;
@@ -1091,15 +1091,15 @@ namespace Config
             sendBuffer[4] = (byte)((p - frame_long) / 2);
             // The check byte uses the same rule as the reply: the byte sum of the even positions
             // of the payload, modulo 256.
-            for (byte j = 8; j < p; j++)
+            for (byte j = frame_long; j < p; j++)
             {
                 if (j % 2 == 0)
-                    i += sendBuffer[j];
+                    check += sendBuffer[j];
             }
-            sendBuffer[6] = i;
+            sendBuffer[6] = check;
             // If bHIDReadDatum returns true, it has handled the request (here with code 14), and
             // the serial and NFC paths are skipped.
-            if (bHIDReadDatum(sendBuffer, (byte)14, 15))
+            if (bHIDReadDatum(sendBuffer, 14, 15))
             {
                 return;
             }
@@ -1127,7 +1127,7 @@ namespace Config
                             // vNFCRead is given command_byte instead of the framed buffer.
                             // flag_read_ok selects the voltage view for its result.
                             flag_read_ok = 15;
-                            vNFCRead(ref rxBytes, command_byte, (byte)NFCtype);
+                            vNFCRead(ref rxBytes, command_byte, NFCtype);
                             // The NFC read completes inside this call, so nothing is left pending
                             // for the serial handler.
                             flag_send = 0;
@@ -1189,7 +1189,7 @@ namespace Config
         private void Read_adjustcurrent(byte index)   // 正常指令下 读取
         {
             byte[] sendBuffer = new byte[30];
-            byte i = 0, p; //i为verify寄存器
+            byte check = 0, p; //check为verify寄存器
             sendBuffer[0] = 0x5A;
             sendBuffer[1] = 0xFF;
             sendBuffer[2] = 0x05;
@@ -1202,14 +1202,14 @@ namespace Config
             p = val2buf_add0xFF(sendBuffer, p, 1, index);
             // The length is the payload bytes after the 8-byte header, halved to leave out the
             // fillers.
-            sendBuffer[4] = (byte)((p - 8) / 2);
+            sendBuffer[4] = (byte)((p - frame_long) / 2);
             for (byte j = frame_long; j < p; j++)
             {
                 if (j % 2 == 0)
-                    i += sendBuffer[j];
+                    check += sendBuffer[j];
             }
-            sendBuffer[6] = i;
-            if (bHIDReadDatum(sendBuffer, (byte)14, 17))
+            sendBuffer[6] = check;
+            if (bHIDReadDatum(sendBuffer, 14, 17))
             {
                 return;
             }
@@ -1233,7 +1233,7 @@ namespace Config
                             Array.Clear(rxBytes, 0, rxBytes.Length);
 
                             flag_read_ok = 17;
-                            vNFCRead(ref rxBytes, command_byte, (byte)NFCtype);
+                            vNFCRead(ref rxBytes, command_byte, NFCtype);
                             flag_send = 0;
                         }
                         else
@@ -1288,7 +1288,7 @@ namespace Config
         private void Read_adjustpwm(byte index)   //读寄存器
         {
             byte[] sendBuffer = new byte[30];
-            byte i = 0, p; //i为verify寄存器
+            byte check = 0, p; //check为verify寄存器
             sendBuffer[0] = 0x5A;
             sendBuffer[1] = 0xFF;
             sendBuffer[2] = 0x08;
@@ -1299,14 +1299,14 @@ namespace Config
             sendBuffer[7] = 0xFF;
             p = frame_long;
             p = val2buf_add0xFF(sendBuffer, p, 1, index);
-            sendBuffer[4] = (byte)((p - 8) / 2);
+            sendBuffer[4] = (byte)((p - frame_long) / 2);
             for (byte j = frame_long; j < p; j++)
             {
                 if (j % 2 == 0)
-                    i += sendBuffer[j];
+                    check += sendBuffer[j];
             }
-            sendBuffer[6] = i;
-            if (bHIDReadDatum(sendBuffer, (byte)14, 19))
+            sendBuffer[6] = check;
+            if (bHIDReadDatum(sendBuffer, 14, 19))
             {
                 return;
             }
@@ -1330,7 +1330,7 @@ namespace Config
                             Array.Clear(rxBytes, 0, rxBytes.Length);
 
                             flag_read_ok = 19;
-                            vNFCRead(ref rxBytes, command_byte, (byte)NFCtype);
+                            vNFCRead(ref rxBytes, command_byte, NFCtype);
                             flag_send = 0;
                         }
                         else
@@ -1398,7 +1398,7 @@ namespace Config
             // With no payload, the frame is frame_long bytes long. The flag_send 20 branch depends
             // on this when it reads frame_long * 2.
             p = frame_long;
-            if (bHIDReadDatum(sendBuffer, (byte)14, 20))
+            if (bHIDReadDatum(sendBuffer, 14, 20))
             {
                 return;
             }
@@ -1422,7 +1422,7 @@ namespace Config
                             byte[] rxBytes = new byte[256];
                             Array.Clear(rxBytes, 0, rxBytes.Length);
 
-                            vNFCRead(ref rxBytes, command_byte, (byte)NFCtype);
+                            vNFCRead(ref rxBytes, command_byte, NFCtype);
                             flag_send = 0;
                             // On the NFC path, flag_read_ok is set only after vNFCRead returns,
                             // whereas the other readers set it before the call.
