@@ -59,7 +59,7 @@ namespace Config
                             flag_read_ok = 22;
                             // On NFC, flag_send is cleared right after vNFCRead, while
                             // flag_read_ok carries code 22.
-                            vNFCRead(ref temp, (Byte)command_byte, NFCtype);
+                            vNFCRead(ref temp, command_byte, NFCtype);
                             flag_send = (Byte)0;
                         }
                         else
@@ -147,7 +147,7 @@ namespace Config
                             Byte[] temp = new Byte[256];
                             Array.Clear(temp, 0, temp.Length);
                             flag_read_ok =(Byte)24;
-                            vNFCRead(ref temp, (Byte)command_byte, NFCtype);
+                            vNFCRead(ref temp, command_byte, NFCtype);
                             flag_send = (Byte)0;
                         }
                         else
@@ -430,7 +430,7 @@ namespace Config
             Byte[] bytes = new Byte[512];
             Byte[] bytes_model_product = new Byte[90];
             Byte crc;
-            UInt16 crc16;
+            UInt16 rmax;
             Byte length = 0;
             Byte i = 0;
             UInt32 data;
@@ -466,8 +466,8 @@ namespace Config
                         bytes[6] = 0x00;
                         bytes[7] = 0xFF;
                         length = frame_long;
-                        crc16 = getRMax(Iset1);
-                        length = val2buf_add0xFF(bytes, length, 2, crc16);
+                        rmax = getRMax(Iset1);
+                        length = val2buf_add0xFF(bytes, length, 2, rmax);
 
                         length = val2buf_add0xFF(bytes, length, 2,(UInt32) Iset1.Value);
 
@@ -479,7 +479,7 @@ namespace Config
                         // The dimming type goes into bits 5 to 7 and the flags into bits 0 to 4,
                         // so only a type up to 7 fits the byte. Example: type 2 with OTP and lock
                         // enabled gives 0x40 | 0x04 | 0x08 = 0x4C.
-                        data = (UInt32)(data << 5);//调光类型的高六位
+                        data = data << 5;//调光类型的高六位
                         if (checkBox_output_off_enable.Checked)   // 关灯输出
                         {
                             data = data | 0x01;
@@ -530,8 +530,8 @@ namespace Config
                         length = val2buf_add0xFF(bytes, length, 1, data);
                         DateTimePicker dtp_display = (DateTimePicker)this.Lth[0];
                         NumericUpDown np;
-                        DateTime time_local = dtp_display.Value;
-                        DateTime time_now;
+                        DateTime time_ref = dtp_display.Value;
+                        DateTime time_point;
 
                         // Points 1 to 7 are sent as minutes after the time in Lth[0], each as a
                         // 2-byte offset and a 1-byte percentage. Example: a reference of 18:00 and
@@ -540,11 +540,11 @@ namespace Config
                         {
                             dtp_display = (DateTimePicker)this.Lth[i];
                             np = (NumericUpDown)this.Ltr[i];   // 换算成相对零点所经过的时间，分钟为单位
-                            time_now = dtp_display.Value;
+                            time_point = dtp_display.Value;
                             // DateTimePicker.Value carries the date, so any date gap between the
                             // pickers counts. A point before the reference gives a negative
                             // difference, which the UInt32 cast turns into a very large number.
-                            data = (UInt32)getMinute(time_now, time_local);
+                            data = (UInt32)getMinute(time_point, time_ref);
                             length = val2buf_add0xFF(bytes, length, 2, data);
                             data = System.Convert.ToByte(np.Value);      //取出驱动百分比数值  
                             length = val2buf_add0xFF(bytes, length, 1, data);
@@ -635,7 +635,7 @@ namespace Config
                         length = val2buf_add0xFF(bytes, length, 1, data);
                         data = (UInt32)Jobs;
                         length = val2buf_add0xFF(bytes, length, 2, data);
-                        length = val2buf_add0xFF(bytes, length, 2, (UInt32)software_version);
+                        length = val2buf_add0xFF(bytes, length, 2, software_version);
                         data = (UInt32)comboBox_model.SelectedIndex;
                         length = val2buf_add0xFF(bytes, length, 2, data);  //手动选择的型号位置
                         // Entries 1 to 14 of byte_KH and byte_IP are sent in pairs, and index 0 is
@@ -645,8 +645,8 @@ namespace Config
                         {
                             data = byte_KH[i + 1];  //改变时，只能变高 ，否则 保护等级产生降级问题
                             length = val2buf_add0xFF(bytes, length, 1, data);
-                            if (byte_IP[i + 1] >= 70)
-                                data = (UInt32)(byte_IP[i + 1] - 70);  //从70 开始发 为了适应 IP114 
+                            if (byte_IP[i + 1] >= MINCURRENTPERCENT)
+                                data = (UInt32)(byte_IP[i + 1] - MINCURRENTPERCENT);  //从70 开始发 为了适应 IP114 
                             else
                                 data = 0;
                             length = val2buf_add0xFF(bytes, length, 1, data);
@@ -668,8 +668,8 @@ namespace Config
                         // 2, so the frame size varies with nout.
                         if (nout > 1)
                         {
-                            crc16 = getRMax(Iset2);
-                            length = val2buf_add0xFF(bytes, length, 2, crc16);
+                            rmax = getRMax(Iset2);
+                            length = val2buf_add0xFF(bytes, length, 2, rmax);
 
                             data = (UInt32)Iset2.Value;
                             length = val2buf_add0xFF(bytes, length, 2, data);
@@ -678,8 +678,8 @@ namespace Config
                         }
                         if (nout > 2)
                         {
-                            crc16 = getRMax(Iset3);
-                            length = val2buf_add0xFF(bytes, length, 2, crc16);
+                            rmax = getRMax(Iset3);
+                            length = val2buf_add0xFF(bytes, length, 2, rmax);
                             data = (UInt32)Iset3.Value;
                             length = val2buf_add0xFF(bytes, length, 2, data);
                             data = (UInt32)maxpo3.Value;
@@ -746,10 +746,10 @@ namespace Config
                                         GBUF[4] = 0x00;
                                         GBUF[5] = 0x00;
                                         GBUF[6] = 0x00;
-                                        GBUF[7] = (byte)send_long;
+                                        GBUF[7] = send_long;
                                         bUSBSendData(GBUF, HIDPACKSIZE);
                                         System.Threading.Thread.Sleep(50);
-                                        Byte[] AckBuff = new Byte[256];
+                                        Byte[] piece_buf = new Byte[256];
                                         if (myHidDevice.GetInput((int)myHidDevice.Inputs.ID))
                                         {
                                         }
@@ -762,11 +762,11 @@ namespace Config
                                             if (myHidDevice.GetInput((int)myHidDevice.Inputs.ID))
                                             {
                                             }
-                                            Array.Clear(AckBuff, 0, AckBuff.Length);
+                                            Array.Clear(piece_buf, 0, piece_buf.Length);
                                             for (length = 0; length < HIDPACKSIZE; length++) {
-                                                AckBuff[length] = bytes[length + piece];
+                                                piece_buf[length] = bytes[length + piece];
                                             }
-                                            bUSBSendData(AckBuff, HIDPACKSIZE);
+                                            bUSBSendData(piece_buf, HIDPACKSIZE);
                                         }
 
                                         flag_send = (Byte)9;
@@ -917,7 +917,7 @@ namespace Config
                             GBUF[4] = 0x00;
                             GBUF[5] = 0x00;
                             GBUF[6] = 0x00;
-                            GBUF[7] = (byte)send_long;
+                            GBUF[7] = send_long;
                             bUSBSendData(GBUF, HIDPACKSIZE);
                             System.Threading.Thread.Sleep(50);
                             if (myHidDevice.GetInput((int)myHidDevice.Inputs.ID))
@@ -1054,7 +1054,7 @@ namespace Config
                             GBUF[4] = 0x00;
                             GBUF[5] = 0x00;
                             GBUF[6] = 0x00;
-                            GBUF[7] = (byte)send_long;
+                            GBUF[7] = send_long;
                             bUSBSendData(GBUF, HIDPACKSIZE);
                             System.Threading.Thread.Sleep(50);
                             if (myHidDevice.GetInput((int)myHidDevice.Inputs.ID))

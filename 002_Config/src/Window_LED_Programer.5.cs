@@ -113,7 +113,7 @@ namespace Config
                                 GBUF[4] = 0x000;
                                 GBUF[5] = 0x000;
                                 GBUF[6] = 0x000;
-                                GBUF[7] = (byte)(send_long);
+                                GBUF[7] = send_long;
                                 bUSBSendData(GBUF, HIDPACKSIZE);
                                 Thread.Sleep(50);
                                 // The reply is read and formatted, but str is not used further.
@@ -295,7 +295,7 @@ namespace Config
                                 GBUF[4] = 0x000;
                                 GBUF[5] = 0x000;
                                 GBUF[6] = 0x000;
-                                GBUF[7] = (byte)(send_long);
+                                GBUF[7] = send_long;
                                 bUSBSendData(GBUF, HIDPACKSIZE);
                                 Thread.Sleep(50);
                                 if (myHidDevice.GetInput(myHidDevice.Inputs.ID))
@@ -451,7 +451,7 @@ namespace Config
                                 GBUF[4] = 0x000;
                                 GBUF[5] = 0x000;
                                 GBUF[6] = 0x000;
-                                GBUF[7] = (byte)(send_long);
+                                GBUF[7] = send_long;
                                 bUSBSendData(GBUF, HIDPACKSIZE);
                                 Thread.Sleep(50);
                                 if (myHidDevice.GetInput(myHidDevice.Inputs.ID))
@@ -610,7 +610,7 @@ namespace Config
         byte tx2rx(byte[] txbuf, byte offset, byte txlen, bool responseExpected, bool waitAfterSend, byte[] rxbuf)
         {
             byte rxlen = 0;
-            int temp = 0;
+            int rxbyte = 0;
             int i = 0;
             byte[] rxraw = new byte[1024];
 
@@ -638,8 +638,8 @@ namespace Config
                 {
                     if (serialPort2.BytesToRead > 0)
                     {
-                        temp = serialPort2.ReadByte();
-                        if (setRdata(rxbuf, ref rxlen, temp))
+                        rxbyte = serialPort2.ReadByte();
+                        if (setRdata(rxbuf, ref rxlen, rxbyte))
                         {
                             break;
                         }
@@ -733,11 +733,11 @@ namespace Config
                     {
                         // Model tables are indexed by selected_model modulo 1000 in row 1. For
                         // example, model 1005 reads column 5.
-                        ed_P = max_P_buf[1, (selected_model) % 0x3e8];
-                        ed_U = max_U_buf[1, (selected_model) % 0x3e8];
-                        ed_I = max_I_buf[1, (selected_model) % 0x3e8];
-                        zx_U = min_U_buf[1, (selected_model) % 0x3e8];
-                        textBox_Max_I.Text = Convert.ToString(def_I_buf[1, (selected_model) % 0x3e8]);
+                        ed_P = max_P_buf[1, (selected_model) % MAXMODEL];
+                        ed_U = max_U_buf[1, (selected_model) % MAXMODEL];
+                        ed_I = max_I_buf[1, (selected_model) % MAXMODEL];
+                        zx_U = min_U_buf[1, (selected_model) % MAXMODEL];
+                        textBox_Max_I.Text = Convert.ToString(def_I_buf[1, (selected_model) % MAXMODEL]);
                     }
                     catch (Exception ex)
                     {
@@ -777,28 +777,28 @@ namespace Config
 
             // Convert.ToDecimal outside Iset1's Minimum/Maximum makes the setter throw
             // ArgumentOutOfRangeException.
-            Iset1.Value = Convert.ToDecimal(def_I_buf[1, (selected_model) % 0x3e8]);
-            textBox_min_value.Text = Convert.ToString(min_I_out_buf[1, (selected_model) % 0x3e8]);
-            textBox_off_value.Text = Convert.ToString(off_I_buf[1, (selected_model) % 0x3e8]);
-            textBox_on_value.Text = Convert.ToString(on_I_buf[1, (selected_model) % 0x3e8]);
+            Iset1.Value = Convert.ToDecimal(def_I_buf[1, (selected_model) % MAXMODEL]);
+            textBox_min_value.Text = Convert.ToString(min_I_out_buf[1, (selected_model) % MAXMODEL]);
+            textBox_off_value.Text = Convert.ToString(off_I_buf[1, (selected_model) % MAXMODEL]);
+            textBox_on_value.Text = Convert.ToString(on_I_buf[1, (selected_model) % MAXMODEL]);
 
             if ((bOsramver == true) || (bMOSOSVIPVer == true) || (bACUITY == true))
             {
                 // The byte subtraction wraps when the deltas exceed the table value. The result is
                 // capped at OTPSpecTc.
-                OTPSetTcX = (Byte)(otp_buf[1, (selected_model) % 0x3e8] - DeltaTC - DeltaOTP);
+                OTPSetTcX = (Byte)(otp_buf[1, (selected_model) % MAXMODEL] - DeltaTC - DeltaOTP);
                 if (OTPSetTcX >= OTPSpecTc)
                 { textBox_OTP.Text = Convert.ToString(OTPSpecTc); }
                 else
                 { textBox_OTP.Text = Convert.ToString(OTPSetTcX); }
             }
             else
-                textBox_OTP.Text = Convert.ToString(otp_buf[1, (selected_model) % 0x3e8]);
+                textBox_OTP.Text = Convert.ToString(otp_buf[1, (selected_model) % MAXMODEL]);
 
             comboBox_dimming_vol.SelectedIndex = 0;
             checkBox_enable_opposite.Checked = false;
 
-            if (off_or_no[1, (selected_model) % 0x3e8] == 0x00)
+            if (off_or_no[1, (selected_model) % MAXMODEL] == 0x00)
             {
                 checkBox_output_off_enable.Checked = false;
             }
@@ -1018,22 +1018,22 @@ namespace Config
             }
             catch (Exception ex)
             {
-                Iset1.Value = Convert.ToDecimal(def_I_buf[1, (selected_model) % 0x3e8]);
-                ed_I = max_I_buf[1, (selected_model) % 0x3e8];
-                sj_I = def_I_buf[1, (selected_model) % 0x3e8];
+                Iset1.Value = Convert.ToDecimal(def_I_buf[1, (selected_model) % MAXMODEL]);
+                ed_I = max_I_buf[1, (selected_model) % MAXMODEL];
+                sj_I = def_I_buf[1, (selected_model) % MAXMODEL];
                 MessageBox.Show(ex.Message);
             }
 
             for (i = 1; i <= 14; i++)
             {
-                if (byte_IP[i] > 100)
+                if (byte_IP[i] > BUCHANG_MAX)
                 {
-                    byte_IP[i] = 100;
+                    byte_IP[i] = BUCHANG_MAX;
                     ret = false;
                 }
-                if (byte_KH[i] > 100)
+                if (byte_KH[i] > KH_MAX)
                 {
-                    byte_KH[i] = 100;
+                    byte_KH[i] = KH_MAX;
                     ret = false;
                 }
                 // Runs after the KH cap of 100, so the later entries inherit an already clamped
