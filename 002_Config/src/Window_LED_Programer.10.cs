@@ -53,24 +53,24 @@ namespace Config
 
         public bool bHIDReadDatum(byte[] CMD, int len, byte view)
         {
-            bool ff = false;
-            byte[] gBuf = new byte[32];
-            int i, j, k;
-            byte temp = 0;
+            bool sent = false;
+            byte[] frame = new byte[32];
+            int j;
+            byte checksum = 0;
             int desiredLen = 15;
 
             if (cfgINTERFACE == COMMINTERFACE.INT_HID)
             {
-                Array.Copy(CMD, gBuf, len);
-                temp = 0;
+                Array.Copy(CMD, frame, len);
+                checksum = 0;
                 // An 8-bit wrapping sum of the first len command bytes, stored at offset 14 of the
                 // 15-byte frame. Example: bytes 0x52, 0x10 give 0x62. This assumes len is at most
                 // 14, otherwise the sum overwrites the command's own byte 14.
-                for (j = 0; j < len; j++) temp = (byte)(temp + gBuf[j]);
-                gBuf[14] = temp;
+                for (j = 0; j < len; j++) checksum = (byte)(checksum + frame[j]);
+                frame[14] = checksum;
 
                 string displayString = "";
-                for (j = 0; j < desiredLen; j++) displayString += gBuf[j].ToString("X2") + " ";
+                for (j = 0; j < desiredLen; j++) displayString += frame[j].ToString("X2") + " ";
                 richTBINFO.Text = displayString;
 
                 // A header goes out first with the same tag bytes as the serial protocol and the
@@ -96,7 +96,7 @@ namespace Config
                 Array.Clear(GBUF, 0, HIDPACKSIZE);
                 for (j = 0; j < desiredLen; j++)
                 {
-                    GBUF[j] = gBuf[j];
+                    GBUF[j] = frame[j];
                 }
                 bUSBSendData(GBUF, HIDPACKSIZE);
                 richTBINFO.ResetText();
@@ -110,9 +110,9 @@ namespace Config
                 send_long = 15;
                 read_time_out = 80;
                 vFetchDriverParam(view);
-                ff = true;
+                sent = true;
             }
-            return ff;
+            return sent;
         }
         #endregion
 
@@ -240,7 +240,7 @@ namespace Config
             byte[] rsd = new byte[] { 0x5A, 0x53, 0, 0 };
             byte i = 0;
             byte j = 0;
-            serialPort.BaudRate = (int)9600;
+            serialPort.BaudRate = 9600;
             for (i = 0; i < 4; i++)
             {
                 // Each byte of rsd is followed by 0xff, giving 8 bytes. Only j bytes are written,
@@ -324,11 +324,11 @@ namespace Config
                     // command, a zero byte, then the image size as 3 bytes, most significant
                     // first. Each byte is followed by 0xff, the same pairing vPackTxData uses,
                     // giving 16 bytes on the wire.
-                    GBUF[length2++] = 0xA5;
+                    GBUF[length2++] = (byte)COMMAND.EUPD_TAG0;
                     GBUF[length2++] = 0xff;
-                    GBUF[length2++] = 0x5A;
+                    GBUF[length2++] = (byte)COMMAND.EUPD_TAG1;
                     GBUF[length2++] = 0xff;
-                    GBUF[length2++] = 0xAA;
+                    GBUF[length2++] = (byte)COMMAND.EUPD_TAG2;
                     GBUF[length2++] = 0xff;
                     GBUF[length2++] = (byte)COMMAND.EUPD_PRE;
                     GBUF[length2++] = 0xff;
@@ -398,7 +398,7 @@ namespace Config
                     // itself and puts the port back to 9600 baud for the next boot command.
                     if ((int)Pc == 100)
                     {
-                        serialPort.BaudRate = (int)9600;
+                        serialPort.BaudRate = 9600;
                         bgTransWorker.CancelAsync();
                     }
                 }

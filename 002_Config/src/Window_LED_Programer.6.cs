@@ -69,14 +69,14 @@ namespace Config
 				}
 				// Values below 70 become 80, not 70. This is a separate check, so a value first
 				// clamped to 100 is not affected by it.
-				if (this.byte_IP[index] < 70)
+				if (this.byte_IP[index] < MINCURRENTPERCENT)
 				{
 					this.byte_IP[index] = 80;
 					result = false;
 				}
-				if (this.byte_KH[index] > 100)
+				if (this.byte_KH[index] > KH_MAX)
 				{
-					this.byte_KH[index] = 100;
+					this.byte_KH[index] = KH_MAX;
 					result = false;
 				}
 				// KH must never decrease along the curve. A value lower than the one before it is
@@ -137,7 +137,7 @@ namespace Config
 			byte index = 1;
 			while (index <= 14)
 			{
-				if (this.byte_IP[index] < 70)
+				if (this.byte_IP[index] < MINCURRENTPERCENT)
 				{
 					this.byte_IP[index] = 80;
 				}
@@ -258,7 +258,7 @@ namespace Config
 			int setX = (int)((ushort)(this.I_set / this.ed_I * 100f + 0.5));
 			// Voltage available at I_set under the power limit. For example, 100 W at 1.4 A gives
 			// 71.4, which becomes 71.
-			int setY = (int)((ushort)((float)this.ed_P / (this.I_set / 1000f) + 0.5));
+			int setY = (int)((ushort)(this.ed_P / (this.I_set / 1000f) + 0.5));
 			Point minRatedPoint = new Point((int)this.P_min_value, (int)((ushort)this.ed_U));
 			Point minLowPoint = new Point((int)this.P_min_value, (int)((ushort)this.zx_U));
 			Point powerStartPoint = new Point((int)powerLimitX, (int)((ushort)this.ed_U));
@@ -462,7 +462,7 @@ namespace Config
 				}
 				// The second half of this condition is the same as on − off < 2 when off < on.
 				// Together with the first half, it means on − off must be 2 or more.
-				if ((int)this.P_off_value >= (int)this.P_on_value || ((int)this.P_off_value < (int)this.P_on_value && (int)(this.P_on_value - this.P_off_value) < 2))
+				if ((int)this.P_off_value >= (int)this.P_on_value || ((int)this.P_off_value < (int)this.P_on_value && this.P_on_value - this.P_off_value < 2))
 				{
 					this.P_on_value = (byte)(this.P_off_value + 2);
 					this.textBox_on_value.Text = Convert.ToString(this.P_on_value);
@@ -490,7 +490,7 @@ namespace Config
 					this.textBox_on_value.Text = Convert.ToString(this.on_I_buf[(int)this.selected_series, (int)this.selected_model]);
 					this.P_on_value = this.on_I_buf[(int)this.selected_series, (int)this.selected_model];
 				}
-				if ((int)this.P_off_value >= (int)this.P_on_value || ((int)this.P_off_value < (int)this.P_on_value && (int)(this.P_on_value - this.P_off_value) < 2))
+				if ((int)this.P_off_value >= (int)this.P_on_value || ((int)this.P_off_value < (int)this.P_on_value && this.P_on_value - this.P_off_value < 2))
 				{
 					this.P_on_value = (byte)(this.P_off_value + 2);
 					this.textBox_on_value.Text = Convert.ToString(this.P_on_value);
@@ -528,7 +528,7 @@ namespace Config
 						// The default table is indexed by selected_model % 1000. The box is reset
 						// to OTPSpecTc and OTPSetTcX is derived back from the default by taking
 						// away the same two offsets.
-						this.Value_OTP = this.otp_buf[1, this.selected_model % 1000];
+						this.Value_OTP = this.otp_buf[1, this.selected_model % MAXMODEL];
 						this.OTPSetTcX = (byte)(this.Value_OTP - this.DeltaTC - this.DeltaOTP);
 					}
 					else
@@ -544,7 +544,7 @@ namespace Config
 				}
 				if (this.Value_OTP > 120 || this.Value_OTP < 50)
 				{
-					this.Value_OTP = this.otp_buf[1, this.selected_model % 1000];
+					this.Value_OTP = this.otp_buf[1, this.selected_model % MAXMODEL];
 					if (this.bOsramver || this.bMOSOSVIPVer || this.bJALROTRA)
 					{
 						this.textBox_OTP.Text = Convert.ToString(this.OTPSpecTc);
@@ -724,7 +724,7 @@ namespace Config
 						PortNfc portNfc = this.lnfc[portNo];
 						portNfc.CloseObj();
 						portNfc.CloseDev();
-						((Form)portNfc).Close();
+						portNfc.Close();
 						if (this.serialPort2.IsOpen)
 						{
 							this.serialPort2.Close();
@@ -837,7 +837,7 @@ namespace Config
 							// leftover bytes.
 							this.serialPort.DiscardInBuffer();
 						}
-						this.send_long = 8;
+						this.send_long = frame_long;
 						this.serialPort.Write(command, 0, (int)this.send_long);
 						this.time1_count = 0U;
 						// The reply is then handled elsewhere in state 12. It expects read_long

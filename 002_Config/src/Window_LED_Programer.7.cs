@@ -45,8 +45,7 @@ namespace Config
         /// </summary>
         bool Check_jobs(ulong job, ulong jobs)
         {
-            bool bRtn = ((job & jobs) == jobs) ? true : false;
-            return bRtn;
+            return (job & jobs) == jobs;
         }
 
         //add a 0xFF every byte
@@ -173,8 +172,7 @@ namespace Config
                 // number, leaves the result at 0.
                 if (comboBox_com.Text.Contains("NFC"))
                 {
-                    string portName = comboBox_com.Text.Replace("NFC", "");
-                    Ret = int.Parse(portName);
+                    Ret = int.Parse(comboBox_com.Text.Replace("NFC", ""));
                 }
             }
             catch (Exception)
@@ -209,22 +207,22 @@ namespace Config
             if (status == 1)
             {
                 richTextBox1.ForeColor = System.Drawing.Color.Green;
-                richTextBox1.Text = Convert.ToString(time_now) + " " + Log + " " + MfRs.GetString("Success");
+                richTextBox1.Text = time_now + " " + Log + " " + MfRs.GetString("Success");
             }
             else if (status == 2)
             {
                 richTextBox1.ForeColor = System.Drawing.Color.Red;
-                richTextBox1.Text = Convert.ToString(time_now) + " " + Log + " " + MfRs.GetString("Fail");
+                richTextBox1.Text = time_now + " " + Log + " " + MfRs.GetString("Fail");
             }
             else if (status == 3)
             {
                 richTextBox1.ForeColor = System.Drawing.Color.Red;
-                richTextBox1.Text = Convert.ToString(time_now) + " " + Log;
+                richTextBox1.Text = time_now + " " + Log;
             }
             else
             {
                 richTextBox1.ForeColor = System.Drawing.Color.Black;
-                richTextBox1.Text = Convert.ToString(time_now) + " " + Log;
+                richTextBox1.Text = time_now + " " + Log;
             }
             // Repaints now rather than when the message loop next runs.
             this.richTextBox1.Refresh();

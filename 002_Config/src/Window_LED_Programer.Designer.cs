@@ -244,72 +244,72 @@ namespace Config
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
                 textBox_kH1.Text = Convert.ToString(uTemp_u32 & 0x7f);              //CH1 kH1 */
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
-                textBox_IP1.Text = Convert.ToString((uTemp_u32 & 0x1F) + 70);   //CH1 offset*/
+                textBox_IP1.Text = Convert.ToString((uTemp_u32 & 0x1F) + MINCURRENTPERCENT);   //CH1 offset*/
 
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
                 textBox_kH2.Text = Convert.ToString(uTemp_u32 & 0x7f);              //CH2 kH2 */
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
-                textBox_IP2.Text = Convert.ToString((uTemp_u32 & 0x1F) + 70);   //CH2 offset*/
+                textBox_IP2.Text = Convert.ToString((uTemp_u32 & 0x1F) + MINCURRENTPERCENT);   //CH2 offset*/
 
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
                 textBox_kH3.Text = Convert.ToString(uTemp_u32 & 0x7f);              //CH3 kH3 */
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
-                textBox_IP3.Text = Convert.ToString((uTemp_u32 & 0x1F) + 70);   //CH3 offset*/
+                textBox_IP3.Text = Convert.ToString((uTemp_u32 & 0x1F) + MINCURRENTPERCENT);   //CH3 offset*/
 
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
                 textBox_kH4.Text = Convert.ToString(uTemp_u32 & 0x7f);              //CH4 kH4 */
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
-                textBox_IP4.Text = Convert.ToString((uTemp_u32 & 0x1F) + 70);   //CH4 offset*/
+                textBox_IP4.Text = Convert.ToString((uTemp_u32 & 0x1F) + MINCURRENTPERCENT);   //CH4 offset*/
 
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
                 textBox_kH5.Text = Convert.ToString(uTemp_u32 & 0x7f);              //CH5 kH5 */
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
-                textBox_IP5.Text = Convert.ToString((uTemp_u32 & 0x1F) + 70);   //CH5 offset*/
+                textBox_IP5.Text = Convert.ToString((uTemp_u32 & 0x1F) + MINCURRENTPERCENT);   //CH5 offset*/
 
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
                 textBox_kH6.Text = Convert.ToString(uTemp_u32 & 0x7f);              //CH6 kH6 */
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
-                textBox_IP6.Text = Convert.ToString((uTemp_u32 & 0x1F) + 70);   //CH6 offset*/
+                textBox_IP6.Text = Convert.ToString((uTemp_u32 & 0x1F) + MINCURRENTPERCENT);   //CH6 offset*/
 
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
                 textBox_kH7.Text = Convert.ToString(uTemp_u32 & 0x7f);              //CH7 kH7 */
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
-                textBox_IP7.Text = Convert.ToString((uTemp_u32 & 0x1F) + 70);   //CH7 offset*/
+                textBox_IP7.Text = Convert.ToString((uTemp_u32 & 0x1F) + MINCURRENTPERCENT);   //CH7 offset*/
 
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
                 textBox_kH8.Text = Convert.ToString(uTemp_u32 & 0x7f);              //CH8 kH8 */
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
-                textBox_IP8.Text = Convert.ToString((uTemp_u32 & 0x1F) + 70);   //CH8 offset*/
+                textBox_IP8.Text = Convert.ToString((uTemp_u32 & 0x1F) + MINCURRENTPERCENT);   //CH8 offset*/
 
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
                 textBox_kH9.Text = Convert.ToString(uTemp_u32 & 0x7f);              //CH9 kH9 */
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
-                textBox_IP9.Text = Convert.ToString((uTemp_u32 & 0x1F) + 70);   //CH9 offset*/
+                textBox_IP9.Text = Convert.ToString((uTemp_u32 & 0x1F) + MINCURRENTPERCENT);   //CH9 offset*/
 
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
                 textBox_kH10.Text = Convert.ToString(uTemp_u32 & 0x7f);              //CH10 kH10 */
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
-                textBox_IP10.Text = Convert.ToString((uTemp_u32 & 0x1F) + 70);   //CH10 offset*/
+                textBox_IP10.Text = Convert.ToString((uTemp_u32 & 0x1F) + MINCURRENTPERCENT);   //CH10 offset*/
 
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
                 textBox_kH11.Text = Convert.ToString(uTemp_u32 & 0x7f);              //CH11 kH11 */
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
-                textBox_IP11.Text = Convert.ToString((uTemp_u32 & 0x1F) + 70);   //CH11 offset*/
+                textBox_IP11.Text = Convert.ToString((uTemp_u32 & 0x1F) + MINCURRENTPERCENT);   //CH11 offset*/
 
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
                 textBox_kH12.Text = Convert.ToString(uTemp_u32 & 0x7f);              //CH12 kH12 */
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
-                textBox_IP12.Text = Convert.ToString((uTemp_u32 & 0x1F) + 70);   //CH12 offset*/
+                textBox_IP12.Text = Convert.ToString((uTemp_u32 & 0x1F) + MINCURRENTPERCENT);   //CH12 offset*/
 
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
                 textBox_kH13.Text = Convert.ToString(uTemp_u32 & 0x7f);              //CH13 kH13 */
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
-                textBox_IP13.Text = Convert.ToString((uTemp_u32 & 0x1F) + 70);   //CH13 offset*/
+                textBox_IP13.Text = Convert.ToString((uTemp_u32 & 0x1F) + MINCURRENTPERCENT);   //CH13 offset*/
 
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
                 textBox_kH14.Text = Convert.ToString(uTemp_u32 & 0x7f);              //CH14 kH14 */
                 i = buf2val(read_buf, i, 1, out uTemp_u32);
-                textBox_IP14.Text = Convert.ToString((uTemp_u32 & 0x1F) + 70);   //CH14 offset*/
+                textBox_IP14.Text = Convert.ToString((uTemp_u32 & 0x1F) + MINCURRENTPERCENT);   //CH14 offset*/
                 /*********************add LSL and LSH from the future version***************/
                 i = buf2val(read_buf, i, 2, out uTemp_u32);/////////////LSL K&I
                 i = buf2val(read_buf, i, 2, out uTemp_u32);
@@ -323,7 +323,7 @@ namespace Config
                 updateNout(nout);
                 if (nout > 1)
                 {
-                    Int32 bt = nout;
+                    Int32 outputsLeft = nout;
                     i = buf2val(read_buf, i, 2, out uTemp_u32);
                     if (I_set_16_data > 1023)
                         I_set_16_data = 1023;
@@ -332,8 +332,8 @@ namespace Config
                     Iset2.Value = uTemp_u32;                                                //I-Set2
                     i = buf2val(read_buf, i, 2, out uTemp_u32);
                     maxpo2.Value = uTemp_u32;                                               //MaxPo2
-                    bt--;
-                    if (bt > 1)
+                    outputsLeft--;
+                    if (outputsLeft > 1)
                     {
                         i = buf2val(read_buf, i, 2, out uTemp_u32);
                         if (I_set_16_data > 1023)
