@@ -127,16 +127,16 @@ namespace Config
         /// </summary>
         public void update_language()
         {
-            String path_1 = Path.Combine(filePath_language, "Language");
-            if (!Directory.Exists(path_1))
+            String languageDir = Path.Combine(filePath_language, "Language");
+            if (!Directory.Exists(languageDir))
             {
                 return;
             }
-            foreach (string txtFile in Directory.GetFiles(path_1, "*.txt"))
+            foreach (string txtFile in Directory.GetFiles(languageDir, "*.txt"))
             {
                 File.Delete(txtFile);
             }
-            using (File.Create(Path.Combine(path_1, flag_language == 0 ? "en_US.txt" : "zh_ZN.txt")))
+            using (File.Create(Path.Combine(languageDir, flag_language == 0 ? "en_US.txt" : "zh_ZN.txt")))
             {
             }
         }

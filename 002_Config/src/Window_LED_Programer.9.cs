@@ -21,8 +21,7 @@ namespace Config
             try
             {
                 NFCReader = new ReaderModule();
-                uint ihmTableSize = 50;
-                NFCReader.IHmTable.SetSize(ihmTableSize);
+                NFCReader.IHmTable.SetSize(50);
             }
             catch
             {
@@ -48,7 +47,7 @@ namespace Config
             {
                 // Looks for any of three reader product IDs under vendor 0x0AB1 and stops at the
                 // first one that is present.
-                if (USBClass.GetUSBDevice(0x0AB1, FEIGPID[i], ref USBDevPropList, false))
+                if (USBClass.GetUSBDevice(wFEIGVID, FEIGPID[i], ref USBDevPropList, false))
                 {
                     bFEIGConnected = true;
                     break;
@@ -79,12 +78,11 @@ namespace Config
         {
             // The handle is turned into a device number here, because ConnectUSB takes an index
             // rather than the handle string.
-            int nums = iFeig.getHandle(handle);
+            int deviceNo = iFeig.getHandle(handle);
             try
             {
                 NFCReader = new ReaderModule();
-                uint ihmTableSize = 50;
-                NFCReader.IHmTable.SetSize(ihmTableSize);
+                NFCReader.IHmTable.SetSize(50);
             }
             catch
             {
@@ -107,7 +105,7 @@ namespace Config
 
             try
             {
-                if (!NFCReader.IPort.IsConnected()) NFCReader.IPort.ConnectUSB((uint)nums);
+                if (!NFCReader.IPort.IsConnected()) NFCReader.IPort.ConnectUSB((uint)deviceNo);
                 cfgINTERFACE = COMMINTERFACE.INT_NFC;
             }
             catch
@@ -117,7 +115,7 @@ namespace Config
         }
         public void vDisConnectNFC(string handle)
         {
-            int nums = iFeig.getHandle(handle);
+            int deviceNo = iFeig.getHandle(handle);
 
             iFeig.CloseDev();
         }
@@ -127,7 +125,7 @@ namespace Config
             {
                 for (byte i = 0; i < 3; i++)
                 {
-                    if (USBClass.GetUSBDevice(0x0AB1, FEIGPID[i], ref USBDevPropList, false))
+                    if (USBClass.GetUSBDevice(wFEIGVID, FEIGPID[i], ref USBDevPropList, false))
                     {
                         bFEIGConnected = true;
                         break;
@@ -155,7 +153,7 @@ namespace Config
             byte i;
             for (i = 0; i < 3; i++)
             {
-                if (USBClass.GetUSBDevice(0x0AB1, FEIGPID[i], ref USBDevPropList, false))
+                if (USBClass.GetUSBDevice(wFEIGVID, FEIGPID[i], ref USBDevPropList, false))
                 {
                     bFEIGConnected = true;
                     break;
@@ -193,9 +191,7 @@ namespace Config
             TagList = NFCReader.ITag.Inventory(true, 0, 0x01);
 
             // An empty inventory means no tag is in the field.
-            if (TagList.Count == 0)
-                return false;
-            return true;
+            return TagList.Count != 0;
         }
         private void vNFCRead(ref byte[] BUF, byte CMD, byte NFCtype)
         {
@@ -204,15 +200,15 @@ namespace Config
             int portNo = getPortNo();
 
             uint recBytesCounter;
-            uint ii, SSS;
-            byte thisCheck = 0, blockLen = 0, recCmd = 0;
+            uint ii, k;
+            byte thisCheck = 0, recCheck = 0, recCmd = 0;
 
             byte blockcmd = 0xff;
 
             uint Len = 0;
             uint dataLen;
-            uint eeprom_start = 4, eeprom_len = 0;
-            uint Check_Len = 0;
+            uint blockSize = 4, readStatus = 0;
+            uint blockCount = 0;
             byte[] uidbuf = new byte[8];
 
             if (NFCtype == 0)
@@ -230,7 +226,7 @@ namespace Config
                     {
                         if ((th is TH_ISO15693_STM_ST25DVxxK) || (th is TH_ISO15693_STM))
                         {
-                            th.ReadMultipleBlocks(blockAddr, 1, out eeprom_start, out BUF_Data);
+                            th.ReadMultipleBlocks(blockAddr, 1, out blockSize, out BUF_Data);
                             buf2buf(read_buf, BUF_Data, (uint)BUF_Data.Length, 0x00);
                             if (read_buf[0] == 0x5A)
                             {
@@ -241,8 +237,8 @@ namespace Config
                                 // Rounds the byte count up to whole 4-byte blocks: a length of 10
                                 // gives 10/4 = 2 plus 1 for the remainder, so 3 blocks (12 bytes)
                                 // are read after the header block.
-                                Check_Len = (((uint)Len) / 4 + ((Len % 4 > 0) ? (1u) : (0u)));   //Parameter area
-                                eeprom_len = th.ReadMultipleBlocks(blockAddr + 1u, Check_Len, out eeprom_start, out BUF_Data);
+                                blockCount = (Len / 4 + ((Len % 4 > 0) ? (1u) : (0u)));   //Parameter area
+                                readStatus = th.ReadMultipleBlocks(blockAddr + 1u, blockCount, out blockSize, out BUF_Data);
                                 buf2buf(read_buf, BUF_Data, (uint)BUF_Data.Length, 0x00);
                                 thisCheck = 0;
                             }
@@ -313,13 +309,13 @@ namespace Config
                     // A record whose stated data would run past the end of the area is skipped
                     // instead of being summed past the end.
                     if (recBytesCounter + 4 + dataLen > Len) continue;
-                    blockLen = read_buf[recBytesCounter + 3];
+                    recCheck = read_buf[recBytesCounter + 3];
                     ii = recBytesCounter + 4;
-                    for (SSS = 0; SSS < dataLen; ++SSS, ii++)
+                    for (k = 0; k < dataLen; ++k, ii++)
                     {
                         // The record checksum is the byte-wise sum of the data bytes, wrapping at
                         // 256, and must equal the stored checksum byte.
-                        thisCheck = (byte)(thisCheck + (byte)read_buf[ii]);
+                        thisCheck = (byte)(thisCheck + read_buf[ii]);
                     }
                     ii = recBytesCounter + 4;
                     // The current read state in flag_read_ok selects which record command is
@@ -334,13 +330,13 @@ namespace Config
                         case 22: blockcmd = 11; break;
                         case 24: blockcmd = 13; break;
                     }
-                    if ((thisCheck == blockLen) && (dataLen != 0) && (recCmd == blockcmd))
+                    if ((thisCheck == recCheck) && (dataLen != 0) && (recCmd == blockcmd))
                     {
-                        for (SSS = 0; SSS < dataLen; ++SSS, ii++)
+                        for (k = 0; k < dataLen; ++k, ii++)
                         {
                             // The accepted record's data is moved to the start of read_buf so that
                             // getpara sees the parameters at offset 0.
-                            read_buf[SSS] = read_buf[ii];
+                            read_buf[k] = read_buf[ii];
                         }
                         getpara(flag_read_ok);
                     }
@@ -352,37 +348,37 @@ namespace Config
             int i = 0;
             byte[] BUF = new byte[512];
             byte[] txBUF = new byte[512];
-            byte b;
+            byte cs;
 
             txBUF[0] = 0x3A;
             txBUF[1] = 0xA7;
-            b = txBUF[1];
+            cs = txBUF[1];
             txBUF[2] = (byte)(0x03);
-            b += txBUF[2];
+            cs += txBUF[2];
             // Length field of the frame is the payload length plus 10, covering the 8 UID bytes
             // and the 2 address bytes.
             txBUF[3] = (byte)(Len + 0x0A);
-            b += txBUF[3];
+            cs += txBUF[3];
             // UID bytes are copied in reverse index order, but each lands at its own offset 4 + i,
             // so the frame still carries them in order 0..7.
             for (i = 7; i > -1; i--)
             {
                 txBUF[i + 4] = uidbuf[i];
-                b += txBUF[i + 4];
+                cs += txBUF[i + 4];
             }
             txBUF[12] = (byte)(startAddr >> 8);
-            b += txBUF[12];
+            cs += txBUF[12];
             txBUF[13] = (byte)(startAddr);
-            b += txBUF[13];
+            cs += txBUF[13];
 
             for (i = 0; i < Len; i++)
             {
                 txBUF[14 + i] = PARA[i];
-                b += txBUF[14 + i];
+                cs += txBUF[14 + i];
             }
             // The trailing checksum is the byte sum from the command byte onward, excluding the
             // 0x3A start byte, followed by CR LF. A 100-byte payload makes a 117-byte frame.
-            txBUF[14 + i] = b;
+            txBUF[14 + i] = cs;
             txBUF[15 + i] = 0x0D;
             txBUF[16 + i] = 0x0A;
 
@@ -405,11 +401,7 @@ namespace Config
 
                     // A write is accepted only when the reply echoes the UID and is exactly 18
                     // bytes long, which is the acknowledgement carrying no data.
-                    if ((rcounter == 0x12) && (i == 0x08))//check uid and 0 length ack
-                    {
-                        return true;
-                    }
-                    else return false;
+                    return (rcounter == 0x12) && (i == 0x08);//check uid and 0 length ack
                 }
 
                 else
@@ -631,14 +623,7 @@ namespace Config
                 }
                 else
                 {
-                    if (getNfcUid_mosonfc(out uidbuf))
-                    {
-                        return true;
-                    }
-                    else
-                    {
-                        return false;
-                    }
+                    return getNfcUid_mosonfc(out uidbuf);
                 }
                 return false;
             } catch { return false; }
@@ -650,7 +635,7 @@ namespace Config
             byte[] wrbuf = new byte[HIDPACKSIZE];
             byte patLen = HIDPACKSIZE;
             byte[] rdb = new byte[HIDPACKSIZE];
-            uint rbytes = 4;
+            uint blockSize = 4;
             try
             {
                 ii = 0;
@@ -671,7 +656,7 @@ namespace Config
                             }
                             // Each chunk on an ISO 15693 tag is read back right away and compared
                             // byte for byte before moving on.
-                            tag.ReadMultipleBlocks((uint)(ii / 4), (uint)(patLen / 4), out rbytes, out rdb);
+                            tag.ReadMultipleBlocks((uint)(ii / 4), (uint)(patLen / 4), out blockSize, out rdb);
                             for (int kk = 0; kk < HIDPACKSIZE; ++kk)
                             {
                                 if (wrbuf[kk] != rdb[kk])
@@ -743,16 +728,7 @@ namespace Config
 
                 // Zero-fills 0x200 bytes through writenfc, so each chunk is written and checked
                 // the same way as parameter data.
-                if (writenfc((TH_ISO15693_STM)tag, 0x200, clrbuf, uidbuf))
-                {
-
-                    return true;
-                }
-                else
-                {
-
-                    return false;
-                }
+                return writenfc((TH_ISO15693_STM)tag, 0x200, clrbuf, uidbuf);
             }
             catch
             {
@@ -860,7 +836,7 @@ namespace Config
             CancellationToken token = cts.Token;
             int Cnt = 0;
             byte[] u8BUF = new byte[128];
-            Int32 bPacks = 0;
+            Int32 packCount = 0;
             int iLen = 0;
             bool bFetch = false;
             byte u8Chk = 0;
@@ -880,7 +856,7 @@ namespace Config
                             iLen = u8BUF[8];
                             // Rounds the length up to whole packets: with a 64-byte packet, a
                             // length of 70 means 2 packets.
-                            bPacks = (u8BUF[8] / HIDPACKSIZE + ((u8BUF[8] % HIDPACKSIZE) > 0 ? 1 : 0));
+                            packCount = (u8BUF[8] / HIDPACKSIZE + ((u8BUF[8] % HIDPACKSIZE) > 0 ? 1 : 0));
                             Cnt = 0;
                             bFetch = true;
                             Array.Clear(RBUF, 0, RBUF.Length);
@@ -901,7 +877,7 @@ namespace Config
                                 }
                           // The response is decoded only after all expected packets have arrived
                           // in RBUF.
-                          if (++Cnt < bPacks)
+                          if (++Cnt < packCount)
                                 {
                                     continue;
                                 }
@@ -1016,8 +992,7 @@ namespace Config
             });
             // Blocks the calling thread for up to 5 seconds; if no full response has arrived by
             // then, the polling task is cancelled.
-            bool completed = task.Wait(5000);
-            if (!completed)
+            if (!task.Wait(5000))
                 cts.Cancel();
 
 

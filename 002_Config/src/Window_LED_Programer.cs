@@ -133,7 +133,7 @@ namespace Config
         public int ACC;
         private Stream binStr;
         private List<PortNfc> lnfc = new List<PortNfc>();
-        private readonly uint[] FEIGPID = { 0x0003, 0x0003, 0x0003 };
+        private readonly uint[] FEIGPID = { wFEIGPID, wFEIGPID, wFEIGPID };
         private ReaderModule NFCReader;
         private CyUSB.USBDeviceList usbDevices;
         private CyUSB.CyHidDevice myHidDevice;
