@@ -61,7 +61,7 @@ public class CalibrationTests
     {
         string[] log = Production("/dev/ttySCOM51", "LED-75W-2100mA", "tp_adjustU", f =>
         {
-            WriteReadBack(f, "tb_adjustUk", 10, "bt_setpower_Click", "bt_readpower_Click");
+            WriteReadBack(f, "tb_adjustUk", 10, "bt_adjust_volt_Click", "bt_read_adjustvolt_Click");
             Click(f, "bt_adjustU7_Click");
             Receive(f);
         });
@@ -87,12 +87,12 @@ public class CalibrationTests
         {
             WriteReadBack(f, "tb_pwm", 11, "bt_setpwm_Click", "bt_readpwm_Click");
             Get<TextBox>(f, "tb_outI1").Text = "2000";
-            Click(f, "button4_Click");
+            Click(f, "bt_calcualatepwm_Click");
             Assert.Equal("1089", Text(f, "tb_pwm1"));
             Assert.Equal("1074", Text(f, "tb_pwm2"));
             TextBox ratio = Get<TextBox>(f, "tb_thousand_ratio");
             ratio.Text = "500";
-            Call(f, "textBox2_KeyDown", ratio, new KeyEventArgs(Keys.Enter));
+            Call(f, "tb_thousand_ratio_KeyDown", ratio, new KeyEventArgs(Keys.Enter));
         });
         Assert.Equal("5A FF 0A FF 02 FF F5 FF 01 FF F4 FF", log.Last());
     }

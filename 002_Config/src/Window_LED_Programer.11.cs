@@ -476,7 +476,7 @@ namespace Config
 
         private void DrawGSBC()
         {
-            check_GSBC_param2(false);
+            check_GSBC_curve(false);
             paint_GSBC_curve();
         }
 

@@ -10,12 +10,12 @@ namespace Config
     public partial class Window_LED_Programer : Form
     {
         #region 校准与开关页
-        private void bt_readpower_Click(object sender, EventArgs e)
+        private void bt_read_adjustvolt_Click(object sender, EventArgs e)
         {
             Read_adjustvolt(0);
         }
 
-        private void bt_setpower_Click(object sender, EventArgs e)
+        private void bt_adjust_volt_Click(object sender, EventArgs e)
         {
             send_adjust_volt_datas(0);
         }
@@ -133,7 +133,7 @@ namespace Config
         /// PWM is proportional to the output current, so each value is scaled by the wanted
         /// current over the measured one.
         /// </summary>
-        private void button4_Click(object sender, EventArgs e)
+        private void bt_calcualatepwm_Click(object sender, EventArgs e)
         {
             for (int k = 1; k <= 11; k++)
             {
@@ -154,7 +154,7 @@ namespace Config
         /// Enter sends the output per-mille ratio (command out_thousandratio); the driver sends no
         /// reply to it.
         /// </summary>
-        private void textBox2_KeyDown(object sender, KeyEventArgs e)
+        private void tb_thousand_ratio_KeyDown(object sender, KeyEventArgs e)
         {
             byte[] sendBuffer = new byte[30];
             uint ratio;
@@ -309,7 +309,7 @@ namespace Config
             draw_chart(null, null);
         }
 
-        private void textBox_realTime_TextChanged(object sender, EventArgs e)
+        private void tb_ptma_TextChanged(object sender, EventArgs e)
         {
             draw_chart(null, null);
         }

@@ -377,8 +377,8 @@ namespace Config
             }
             try
             {
-                // check_GSBC_param2 always runs, but it blocks only when compensation is enabled.
-                if ((check_GSBC_param2(true) == false) && checkBox_enable_compensate.Checked)
+                // check_GSBC_curve always runs, but it blocks only when compensation is enabled.
+                if ((check_GSBC_curve(true) == false) && checkBox_enable_compensate.Checked)
                 {
                     if (flag_language == 0)
                     {

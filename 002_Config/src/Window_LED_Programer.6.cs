@@ -16,7 +16,7 @@ namespace Config
 		/// if any box fails to parse or any value had to be changed. Index 0 of both arrays is set
 		/// to 0 so that KH[1] has a previous value to compare against.
 		/// </summary>
-		public bool check_GSBC_param2(bool flag_change_GSBC)
+		public bool check_GSBC_curve(bool flag_change_GSBC)
 		{
 			bool result = true;
 			byte maxIP = 0;
@@ -130,7 +130,7 @@ namespace Config
 
 		/// <summary>
 		/// Draws the compensation curve as KH (x) against IP (y). Any IP below 70 is raised to 80
-		/// here as well, so the chart does not depend on check_GSBC_param2 having run first.
+		/// here as well, so the chart does not depend on check_GSBC_curve having run first.
 		/// </summary>
 		public void paint_GSBC_curve()
 		{

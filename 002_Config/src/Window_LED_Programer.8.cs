@@ -1652,7 +1652,7 @@ namespace Config
             this.tb_ptma.ForeColor = System.Drawing.Color.Black;
             this.tb_ptma.Name = "tb_ptma";
             this.tb_ptma.ReadOnly = true;
-            this.tb_ptma.TextChanged += new System.EventHandler(this.textBox_realTime_TextChanged);
+            this.tb_ptma.TextChanged += new System.EventHandler(this.tb_ptma_TextChanged);
             // 
             // lb_refdays_uint
             // 
@@ -2727,7 +2727,7 @@ namespace Config
             // 
             resources.ApplyResources(this.tb_thousand_ratio, "tb_thousand_ratio");
             this.tb_thousand_ratio.Name = "tb_thousand_ratio";
-            this.tb_thousand_ratio.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox2_KeyDown);
+            this.tb_thousand_ratio.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tb_thousand_ratio_KeyDown);
             // 
             // lb_pwm_1000
             // 
@@ -2954,7 +2954,7 @@ namespace Config
             resources.ApplyResources(this.bt_calcualatepwm, "bt_calcualatepwm");
             this.bt_calcualatepwm.Name = "bt_calcualatepwm";
             this.bt_calcualatepwm.UseVisualStyleBackColor = true;
-            this.bt_calcualatepwm.Click += new System.EventHandler(this.button4_Click);
+            this.bt_calcualatepwm.Click += new System.EventHandler(this.bt_calcualatepwm_Click);
             // 
             // tb_pwm1
             // 
@@ -3296,14 +3296,14 @@ namespace Config
             resources.ApplyResources(this.bt_read_adjustvolt, "bt_read_adjustvolt");
             this.bt_read_adjustvolt.Name = "bt_read_adjustvolt";
             this.bt_read_adjustvolt.UseVisualStyleBackColor = true;
-            this.bt_read_adjustvolt.Click += new System.EventHandler(this.bt_readpower_Click);
+            this.bt_read_adjustvolt.Click += new System.EventHandler(this.bt_read_adjustvolt_Click);
             // 
             // bt_adjust_volt
             // 
             resources.ApplyResources(this.bt_adjust_volt, "bt_adjust_volt");
             this.bt_adjust_volt.Name = "bt_adjust_volt";
             this.bt_adjust_volt.UseVisualStyleBackColor = true;
-            this.bt_adjust_volt.Click += new System.EventHandler(this.bt_setpower_Click);
+            this.bt_adjust_volt.Click += new System.EventHandler(this.bt_adjust_volt_Click);
             // 
             // tp_adjustDimLine
             // 

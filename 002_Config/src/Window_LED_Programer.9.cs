@@ -740,12 +740,12 @@ namespace Config
         private void vUSBInit()
         {
             usbDevices = new USBDeviceList(CyConst.DEVICES_HID);
-            Num = usbDevices.Count;
-            richTextBox1.Text = Num.ToString();
+            hidDeviceCount = usbDevices.Count;
+            richTextBox1.Text = hidDeviceCount.ToString();
             usbDevices.DeviceAttached += new EventHandler(usbDevices_DeviceAttached);
             usbDevices.DeviceRemoved += new EventHandler(usbDevices_DeviceRemoved);
             int i;
-            for (i = 0; i < Num; ++i)
+            for (i = 0; i < hidDeviceCount; ++i)
             {
                 if ((usbDevices[i].VendorID == VID) && (usbDevices[i].ProductID == PID))
                 {
@@ -756,8 +756,8 @@ namespace Config
                     break;
                 }
             }
-            // i equals Num only when the loop finished without finding the adapter's VID/PID.
-            if (i == Num)
+            // i equals hidDeviceCount only when the loop finished without finding the adapter's VID/PID.
+            if (i == hidDeviceCount)
             {
                 richTextBox1.ForeColor = Color.DarkGreen;
                 richTextBox1.Text = "";

@@ -632,7 +632,7 @@ namespace Config
         private const int VID = 0x413D;
         private const int PID = 0x2107;
 
-        int Num;
+        int hidDeviceCount;
         string fName;
         private bool isFileHaveName;
         /// <summary>
