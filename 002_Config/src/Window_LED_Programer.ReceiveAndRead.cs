@@ -4,10 +4,8 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Threading;
-using System.Diagnostics.Eventing.Reader;
 using System.Drawing.Imaging;
 using System.Resources;
-using static Config.Window_LED_Programer;
 
 namespace Config
 {
