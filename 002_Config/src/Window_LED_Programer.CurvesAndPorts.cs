@@ -255,40 +255,40 @@ namespace Config
 			ushort powerLimitX = (ushort)(this.ed_P / this.ed_U / (this.ed_I / 1000f) * 100f);
 			// Set current as a percent of rated current, rounded. For example, I_set = 1400 with
 			// ed_I = 4000 gives 35.5, which becomes 35.
-			int setX = (int)((ushort)(this.I_set / this.ed_I * 100f + 0.5));
+			int setX = (ushort)(this.I_set / this.ed_I * 100f + 0.5);
 			// Voltage available at I_set under the power limit. For example, 100 W at 1.4 A gives
 			// 71.4, which becomes 71.
-			int setY = (int)((ushort)(this.ed_P / (this.I_set / 1000f) + 0.5));
-			Point minRatedPoint = new Point((int)this.P_min_value, (int)((ushort)this.ed_U));
-			Point minLowPoint = new Point((int)this.P_min_value, (int)((ushort)this.zx_U));
-			Point powerStartPoint = new Point((int)powerLimitX, (int)((ushort)this.ed_U));
-			Point maxLowPoint = new Point(100, (int)((ushort)this.zx_U));
+			int setY = (ushort)(this.ed_P / (this.I_set / 1000f) + 0.5);
+			Point minRatedPoint = new Point(this.P_min_value, (ushort)this.ed_U);
+			Point minLowPoint = new Point(this.P_min_value, (ushort)this.zx_U);
+			Point powerStartPoint = new Point(powerLimitX, (ushort)this.ed_U);
+			Point maxLowPoint = new Point(100, (ushort)this.zx_U);
 			// Voltage at 100 % current under the power limit. With the numbers above this is 100 /
 			// 4 = 25.
-			Point powerEndPoint = new Point(100, (int)((ushort)(this.ed_P / (this.ed_I / 1000f))));
+			Point powerEndPoint = new Point(100, (ushort)(this.ed_P / (this.ed_I / 1000f)));
 			Point areaStart;
 			Point areaTop;
 			Point areaBottom;
 			// The shaded area is capped at ed_U when I_set falls in the flat part of the window.
 			// Past powerLimitX it is capped at the lower power-limited voltage setY. Below
 			// P_min_value it collapses to a vertical line at P_min_value.
-			if (setX <= (int)powerLimitX && setX >= (int)this.P_min_value)
+			if (setX <= powerLimitX && setX >= this.P_min_value)
 			{
-				areaStart = new Point((int)this.P_min_value, (int)((ushort)this.ed_U));
-				areaTop = new Point(setX, (int)((ushort)this.ed_U));
-				areaBottom = new Point(setX, (int)((ushort)this.zx_U));
+				areaStart = new Point(this.P_min_value, (ushort)this.ed_U);
+				areaTop = new Point(setX, (ushort)this.ed_U);
+				areaBottom = new Point(setX, (ushort)this.zx_U);
 			}
-			else if (setX > (int)powerLimitX)
+			else if (setX > powerLimitX)
 			{
-				areaStart = new Point((int)this.P_min_value, setY);
+				areaStart = new Point(this.P_min_value, setY);
 				areaTop = new Point(setX, setY);
-				areaBottom = new Point(setX, (int)((ushort)this.zx_U));
+				areaBottom = new Point(setX, (ushort)this.zx_U);
 			}
 			else
 			{
-				areaStart = new Point((int)this.P_min_value, (int)((ushort)this.ed_U));
-				areaTop = new Point((int)this.P_min_value, (int)((ushort)this.ed_U));
-				areaBottom = new Point((int)this.P_min_value, (int)((ushort)this.zx_U));
+				areaStart = new Point(this.P_min_value, (ushort)this.ed_U);
+				areaTop = new Point(this.P_min_value, (ushort)this.ed_U);
+				areaBottom = new Point(this.P_min_value, (ushort)this.zx_U);
 			}
 			// The power-limit hyperbola is approximated by up to 3 intermediate points. A span
 			// under 4 uses span − 1 unit steps. A span of 0 or less gives no intermediate points,
@@ -431,15 +431,15 @@ namespace Config
 				this.P_min_value = Convert.ToByte(this.textBox_min_value.Text);
 				if (this.P_min_value > 50)
 				{
-					this.textBox_min_value.Text = Convert.ToString(this.min_I_out_buf[(int)this.selected_series, (int)this.selected_model]);
-					this.P_min_value = this.min_I_out_buf[(int)this.selected_series, (int)this.selected_model];
+					this.textBox_min_value.Text = Convert.ToString(this.min_I_out_buf[this.selected_series, this.selected_model]);
+					this.P_min_value = this.min_I_out_buf[this.selected_series, this.selected_model];
 				}
 			}
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message);
-				this.textBox_min_value.Text = Convert.ToString(this.min_I_out_buf[(int)this.selected_series, (int)this.selected_model]);
-				this.P_min_value = this.min_I_out_buf[(int)this.selected_series, (int)this.selected_model];
+				this.textBox_min_value.Text = Convert.ToString(this.min_I_out_buf[this.selected_series, this.selected_model]);
+				this.P_min_value = this.min_I_out_buf[this.selected_series, this.selected_model];
 			}
 			this.Update_dim_curve();
 		}
@@ -457,12 +457,12 @@ namespace Config
 				this.P_on_value = Convert.ToByte(this.textBox_on_value.Text);
 				if (this.P_off_value > 50 || this.P_off_value < 1)
 				{
-					this.textBox_off_value.Text = Convert.ToString(this.off_I_buf[(int)this.selected_series, (int)this.selected_model]);
-					this.P_off_value = this.off_I_buf[(int)this.selected_series, (int)this.selected_model];
+					this.textBox_off_value.Text = Convert.ToString(this.off_I_buf[this.selected_series, this.selected_model]);
+					this.P_off_value = this.off_I_buf[this.selected_series, this.selected_model];
 				}
 				// The second half of this condition is the same as on − off < 2 when off < on.
 				// Together with the first half, it means on − off must be 2 or more.
-				if ((int)this.P_off_value >= (int)this.P_on_value || ((int)this.P_off_value < (int)this.P_on_value && this.P_on_value - this.P_off_value < 2))
+				if (this.P_off_value >= this.P_on_value || (this.P_off_value < this.P_on_value && this.P_on_value - this.P_off_value < 2))
 				{
 					this.P_on_value = (byte)(this.P_off_value + 2);
 					this.textBox_on_value.Text = Convert.ToString(this.P_on_value);
@@ -471,8 +471,8 @@ namespace Config
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message);
-				this.textBox_off_value.Text = Convert.ToString(this.off_I_buf[(int)this.selected_series, (int)this.selected_model]);
-				this.P_off_value = this.off_I_buf[(int)this.selected_series, (int)this.selected_model];
+				this.textBox_off_value.Text = Convert.ToString(this.off_I_buf[this.selected_series, this.selected_model]);
+				this.P_off_value = this.off_I_buf[this.selected_series, this.selected_model];
 			}
 			this.Update_dim_curve();
 		}
@@ -487,10 +487,10 @@ namespace Config
 				// is never adjusted from this handler.
 				if (this.P_on_value > 52 || this.P_on_value < 3)
 				{
-					this.textBox_on_value.Text = Convert.ToString(this.on_I_buf[(int)this.selected_series, (int)this.selected_model]);
-					this.P_on_value = this.on_I_buf[(int)this.selected_series, (int)this.selected_model];
+					this.textBox_on_value.Text = Convert.ToString(this.on_I_buf[this.selected_series, this.selected_model]);
+					this.P_on_value = this.on_I_buf[this.selected_series, this.selected_model];
 				}
-				if ((int)this.P_off_value >= (int)this.P_on_value || ((int)this.P_off_value < (int)this.P_on_value && this.P_on_value - this.P_off_value < 2))
+				if (this.P_off_value >= this.P_on_value || (this.P_off_value < this.P_on_value && this.P_on_value - this.P_off_value < 2))
 				{
 					this.P_on_value = (byte)(this.P_off_value + 2);
 					this.textBox_on_value.Text = Convert.ToString(this.P_on_value);
@@ -499,8 +499,8 @@ namespace Config
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message);
-				this.textBox_on_value.Text = Convert.ToString(this.on_I_buf[(int)this.selected_series, (int)this.selected_model]);
-				this.P_on_value = this.on_I_buf[(int)this.selected_series, (int)this.selected_model];
+				this.textBox_on_value.Text = Convert.ToString(this.on_I_buf[this.selected_series, this.selected_model]);
+				this.P_on_value = this.on_I_buf[this.selected_series, this.selected_model];
 			}
 			this.Update_dim_curve();
 		}
@@ -838,7 +838,7 @@ namespace Config
 							this.serialPort.DiscardInBuffer();
 						}
 						this.send_long = frame_long;
-						this.serialPort.Write(command, 0, (int)this.send_long);
+						this.serialPort.Write(command, 0, this.send_long);
 						this.time1_count = 0U;
 						// The reply is then handled elsewhere in state 12. It expects read_long
 						// bytes, with time1_count reset as the start of the read_time_out window.

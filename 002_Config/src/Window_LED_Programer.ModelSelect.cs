@@ -14,17 +14,17 @@ namespace Config
                 // into 65535, so the row index becomes 535. Every per-model table is read at row 1
                 // with index selected_model % 1000. Any index outside a table's bounds throws and
                 // lands in the catch block below.
-                this.Jobs_UI = (this.jobs_UI_buf[1, (int)this.selected_model % MAXMODEL]);
-                this.ed_P = this.max_P_buf[1, (int)this.selected_model % MAXMODEL];
-                this.ed_U = this.max_U_buf[1, (int)this.selected_model % MAXMODEL];
-                this.ed_I = this.max_I_buf[1, (int)this.selected_model % MAXMODEL];
-                this.zx_U = this.min_U_buf[1, (int)this.selected_model % MAXMODEL];
-                this.textBox_Max_I.Text = Convert.ToString(def_I_buf[1, (int)this.selected_model % MAXMODEL]);
+                this.Jobs_UI = (this.jobs_UI_buf[1, this.selected_model % MAXMODEL]);
+                this.ed_P = this.max_P_buf[1, this.selected_model % MAXMODEL];
+                this.ed_U = this.max_U_buf[1, this.selected_model % MAXMODEL];
+                this.ed_I = this.max_I_buf[1, this.selected_model % MAXMODEL];
+                this.zx_U = this.min_U_buf[1, this.selected_model % MAXMODEL];
+                this.textBox_Max_I.Text = Convert.ToString(def_I_buf[1, this.selected_model % MAXMODEL]);
                 this.label_text_IUP.Text = "I:" + Convert.ToString(ed_I) + "A  U:" + Convert.ToString(ed_U) + "V  P:" + Convert.ToString(ed_P) + "W";
-                this.Iset1.Value = Convert.ToDecimal(def_I_buf[1, (int)this.selected_model % MAXMODEL]);
+                this.Iset1.Value = Convert.ToDecimal(def_I_buf[1, this.selected_model % MAXMODEL]);
                 this.maxpo1.Value = (decimal)(ed_P);
-                this.textBox_min_value.Text = Convert.ToString(min_I_out_buf[1, (int)this.selected_model % MAXMODEL]);
-                if (off_or_no[1, (int)this.selected_model % MAXMODEL] == 0)
+                this.textBox_min_value.Text = Convert.ToString(min_I_out_buf[1, this.selected_model % MAXMODEL]);
+                if (off_or_no[1, this.selected_model % MAXMODEL] == 0)
                 {
                     this.checkBox_output_off_enable.Checked = false;
                 }
@@ -33,26 +33,26 @@ namespace Config
                     this.checkBox_output_off_enable.Checked = true;
                 }
                 // nout comes from the same row-1 table as the other per-model values.
-                this.nout = this.nout_buf[1, (int)this.selected_model % MAXMODEL];
+                this.nout = this.nout_buf[1, this.selected_model % MAXMODEL];
                 // updateNout runs before the extra channel controls are set, so channels 2 and 3
                 // are only given values when nout says they exist.
                 updateNout(this.nout);
                 if (this.nout == 2)
                 {
-                    this.Iset2.Value = (Convert.ToDecimal(def_I_buf[1, (int)this.selected_model % MAXMODEL]));
+                    this.Iset2.Value = (Convert.ToDecimal(def_I_buf[1, this.selected_model % MAXMODEL]));
                     this.maxpo2.Value = (decimal)(ed_P);
                 }
                 else if (this.nout == 3)
                 {
-                    this.Iset2.Value = (Convert.ToDecimal(def_I_buf[1, (int)this.selected_model % MAXMODEL]));
+                    this.Iset2.Value = (Convert.ToDecimal(def_I_buf[1, this.selected_model % MAXMODEL]));
                     this.maxpo2.Value = (decimal)(ed_P);
-                    this.Iset3.Value = (Convert.ToDecimal(def_I_buf[1, (int)this.selected_model % MAXMODEL]));
+                    this.Iset3.Value = (Convert.ToDecimal(def_I_buf[1, this.selected_model % MAXMODEL]));
                     this.maxpo3.Value = (decimal)(ed_P);
                 }
-                this.tb_protectpara.Text = String.Format("{0:X4}", protectpara_buf[1, (int)this.selected_model % MAXMODEL]);
+                this.tb_protectpara.Text = String.Format("{0:X4}", protectpara_buf[1, this.selected_model % MAXMODEL]);
                 
-                this.textBox_off_value.Text = Convert.ToString(off_I_buf[1, (int)this.selected_model % MAXMODEL]);
-                this.textBox_on_value.Text = Convert.ToString(on_I_buf[1, (int)this.selected_model % MAXMODEL]);
+                this.textBox_off_value.Text = Convert.ToString(off_I_buf[1, this.selected_model % MAXMODEL]);
+                this.textBox_on_value.Text = Convert.ToString(on_I_buf[1, this.selected_model % MAXMODEL]);
                 // This is true when bOsramver, bMOSOSVIPVer or bACUITY is set. In every other case
                 // the raw table value is shown unchanged.
                 if (!(this.bOsramver==false && this.bMOSOSVIPVer == false)|| this.bACUITY==true)
@@ -61,7 +61,7 @@ namespace Config
                     // negative result wraps to a large value. The shown value is capped at
                     // OTPSpecTc. For example, otp 105 with DeltaTC 5 and DeltaOTP 10 gives 90, and
                     // the form shows 85 if OTPSpecTc is 85.
-                    OTPSetTcX = (byte)(otp_buf[1, (int)this.selected_model % MAXMODEL] - DeltaTC - DeltaOTP);
+                    OTPSetTcX = (byte)(otp_buf[1, this.selected_model % MAXMODEL] - DeltaTC - DeltaOTP);
                     
                     if (OTPSetTcX >= OTPSpecTc)
                     {
@@ -74,8 +74,8 @@ namespace Config
                     
                 }
                 else
-                    this.textBox_OTP.Text = Convert.ToString(otp_buf[1, (int)this.selected_model % MAXMODEL]);
-                this.Jobs = jobs_buf[1, (int)this.selected_model % MAXMODEL];
+                    this.textBox_OTP.Text = Convert.ToString(otp_buf[1, this.selected_model % MAXMODEL]);
+                this.Jobs = jobs_buf[1, this.selected_model % MAXMODEL];
                 this.tb_jobs.Text = Convert.ToString(this.Jobs);
 
                 updateDimtype();
@@ -168,7 +168,7 @@ namespace Config
                     // The current steps run from 100% of max_i down to 5% in 10% steps. For
                     // example, max_i 700 gives 700, 630, and so on down to 70 and 35. Math.Round
                     // uses banker's rounding on exact halves.
-                    float max_i = this.max_I_buf[1, (int)this.selected_model % MAXMODEL];
+                    float max_i = this.max_I_buf[1, this.selected_model % MAXMODEL];
                     if (Check_jobs(this.Jobs, 2ul))
                     {
                         this.gp_adjustPWM.Visible = true;

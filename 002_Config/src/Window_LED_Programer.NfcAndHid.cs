@@ -353,7 +353,7 @@ namespace Config
             txBUF[0] = 0x3A;
             txBUF[1] = 0xA7;
             cs = txBUF[1];
-            txBUF[2] = (byte)(0x03);
+            txBUF[2] = 0x03;
             cs += txBUF[2];
             // Length field of the frame is the payload length plus 10, covering the 8 UID bytes
             // and the 2 address bytes.
@@ -1014,19 +1014,19 @@ namespace Config
             {
                 {
                     TBUF[0] = (byte)('M');
-                    TBUF[1] = (byte)(0xff);
+                    TBUF[1] = 0xff;
                     TBUF[2] = (byte)('O');
-                    TBUF[3] = (byte)(0xff);
+                    TBUF[3] = 0xff;
                     TBUF[4] = (byte)('S');
-                    TBUF[5] = (byte)(0xff);
+                    TBUF[5] = 0xff;
                     TBUF[6] = (byte)('O');
-                    TBUF[7] = (byte)(0xff);
+                    TBUF[7] = 0xff;
                     TBUF[8] = (byte)('L');
-                    TBUF[9] = (byte)(0xff);
-                    TBUF[10] = (byte)(0xff);
-                    TBUF[11] = (byte)(0xff);
-                    TBUF[12] = (byte)(0x00);
-                    TBUF[13] = (byte)(0xff);
+                    TBUF[9] = 0xff;
+                    TBUF[10] = 0xff;
+                    TBUF[11] = 0xff;
+                    TBUF[12] = 0x00;
+                    TBUF[13] = 0xff;
                     CheckSum = 0;
                     // The 15th byte of the command is the byte sum of the 14 bytes before it.
                     for (i = 0; i <= 13; ++i)
@@ -1106,19 +1106,19 @@ namespace Config
             {
                 {
                     TBUF[0] = (byte)('M');
-                    TBUF[1] = (byte)(0xff);
+                    TBUF[1] = 0xff;
                     TBUF[2] = (byte)('O');
-                    TBUF[3] = (byte)(0xff);
+                    TBUF[3] = 0xff;
                     TBUF[4] = (byte)('S');
-                    TBUF[5] = (byte)(0xff);
+                    TBUF[5] = 0xff;
                     TBUF[6] = (byte)('O');
-                    TBUF[7] = (byte)(0xff);
+                    TBUF[7] = 0xff;
                     TBUF[8] = (byte)('C');
-                    TBUF[9] = (byte)(0xff);
-                    TBUF[10] = (byte)(0x00);
-                    TBUF[11] = (byte)(0xff);
+                    TBUF[9] = 0xff;
+                    TBUF[10] = 0x00;
+                    TBUF[11] = 0xff;
                     TBUF[12] = (byte)('L');
-                    TBUF[13] = (byte)(0xff);
+                    TBUF[13] = 0xff;
 
                     CheckSum = 0;
                     for (i = 0; i <= 13; ++i)
@@ -1178,19 +1178,19 @@ namespace Config
             {
                 {
                     TBUF[0] = (byte)('M');
-                    TBUF[1] = (byte)(0xff);
+                    TBUF[1] = 0xff;
                     TBUF[2] = (byte)('O');
-                    TBUF[3] = (byte)(0xff);
+                    TBUF[3] = 0xff;
                     TBUF[4] = (byte)('S');
-                    TBUF[5] = (byte)(0xff);
+                    TBUF[5] = 0xff;
                     TBUF[6] = (byte)('O');
-                    TBUF[7] = (byte)(0xff);
+                    TBUF[7] = 0xff;
                     TBUF[8] = (byte)('R');
-                    TBUF[9] = (byte)(0xff);
-                    TBUF[10] = (byte)(0xba);
-                    TBUF[11] = (byte)(0xff);
+                    TBUF[9] = 0xff;
+                    TBUF[10] = 0xba;
+                    TBUF[11] = 0xff;
                     TBUF[12] = (byte)('!');
-                    TBUF[13] = (byte)(0xff);
+                    TBUF[13] = 0xff;
                 
                     CheckSum = 0;
                     for (i = 0; i <= 13; ++i)

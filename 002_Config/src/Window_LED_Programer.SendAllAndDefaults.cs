@@ -728,7 +728,7 @@ namespace Config
             {
                 if (model_count[0] > 0)
                 {
-                    comboBox_model.SelectedIndex = (int)selected_model;
+                    comboBox_model.SelectedIndex = selected_model;
                     try
                     {
                         // Model tables are indexed by selected_model modulo 1000 in row 1. For

@@ -23,7 +23,7 @@ namespace Config
 
             bytes[0] = 0x5A;
             bytes[1] = 0xFF;
-            bytes[2] = (Byte)0x0C;   // DIM 电压曲线
+            bytes[2] = 0x0C;   // DIM 电压曲线
             bytes[3] = 0xFF;
             bytes[4] = 0x00;
             bytes[5] = 0xFF;
@@ -48,9 +48,9 @@ namespace Config
                     {
                         send_long = length;
                         time1_count = 0;
-                        flag_send = (Byte)22;
+                        flag_send = 22;
                         read_num_now = 0;
-                        command_byte = (Byte)0x0C;
+                        command_byte = 0x0C;
                         read_time_out = 20;
                         if (cfgINTERFACE == COMMINTERFACE.INT_NFC)
                         {
@@ -60,7 +60,7 @@ namespace Config
                             // On NFC, flag_send is cleared right after vNFCRead, while
                             // flag_read_ok carries code 22.
                             vNFCRead(ref temp, command_byte, NFCtype);
-                            flag_send = (Byte)0;
+                            flag_send = 0;
                         }
                         else
                         {
@@ -118,7 +118,7 @@ namespace Config
 
             bytes[0] = 0x5A;
             bytes[1] = 0xFF;
-            bytes[2] = (Byte)0x0E;   // SwitchLight
+            bytes[2] = 0x0E;   // SwitchLight
             bytes[3] = 0xFF;
             bytes[4] = 0x00;
             bytes[5] = 0xFF;
@@ -138,17 +138,17 @@ namespace Config
                     {
                         send_long = length;
                         time1_count = 0;
-                        flag_send = (Byte)24;
+                        flag_send = 24;
                         read_num_now = 0;
-                        command_byte = (Byte)0x0E;
+                        command_byte = 0x0E;
                         read_time_out = 20;
                         if (cfgINTERFACE == COMMINTERFACE.INT_NFC)
                         {
                             Byte[] temp = new Byte[256];
                             Array.Clear(temp, 0, temp.Length);
-                            flag_read_ok =(Byte)24;
+                            flag_read_ok =24;
                             vNFCRead(ref temp, command_byte, NFCtype);
-                            flag_send = (Byte)0;
+                            flag_send = 0;
                         }
                         else
                         {
@@ -459,7 +459,7 @@ namespace Config
                         crc = 0;
                         bytes[0] = 0x5A;
                         bytes[1] = 0xFF;
-                        bytes[2] = (Byte)0x00;   // OEM 不应使用原厂 0x02
+                        bytes[2] = 0x00;   // OEM 不应使用原厂 0x02
                         bytes[3] = 0xFF;
                         bytes[4] = 0x00;
                         bytes[5] = 0xFF;
@@ -662,7 +662,7 @@ namespace Config
                         // is written to the port.
                         data = UInt32.Parse(tb_protectpara.Text, System.Globalization.NumberStyles.HexNumber);
                         length = val2buf_add0xFF(bytes, length, 2, data);
-                        data = (UInt32)nout;
+                        data = nout;
                         length = val2buf_add0xFF(bytes, length, 1, data);
                         // Output 2 and 3 blocks are appended only when nout is above 1 and above
                         // 2, so the frame size varies with nout.
@@ -769,7 +769,7 @@ namespace Config
                                             bUSBSendData(piece_buf, HIDPACKSIZE);
                                         }
 
-                                        flag_send = (Byte)9;
+                                        flag_send = 9;
                                         read_time_out = 20;
                                         vFetchDriverParam();
 
@@ -780,7 +780,7 @@ namespace Config
                                         if (cfgINTERFACE == COMMINTERFACE.INT_COM)
                                         {
                                             serialPort.Write(bytes, 0, send_long);
-                                            flag_send = (Byte)9;
+                                            flag_send = 9;
                                         }
                                         else if (cfgINTERFACE == COMMINTERFACE.INT_NFC)
                                         {
@@ -789,8 +789,8 @@ namespace Config
                                             // at once, so no reply wait stays pending for NFC.
                                             Array.Clear(nfc_wrbuf, 0, nfc_wrbuf.Length);
                                             nfc_wrbuflen = 4;
-                                            vSet_NFCwrbuf(bytes, (UInt16)send_long);
-                                            flag_send = (Byte)0;
+                                            vSet_NFCwrbuf(bytes, send_long);
+                                            flag_send = 0;
                                         }
                                     }
                                 }
@@ -816,7 +816,7 @@ namespace Config
                                     {
                                         serialPort.Write(bytes_model_product, 0, send_long);
                                     }
-                                    flag_send = (Byte)13;
+                                    flag_send = 13;
                                 }
                                 // Reply bookkeeping is reset for command 0x00 after every send
                                 // except the file build.
@@ -866,7 +866,7 @@ namespace Config
                     crc = 0;
                     bytes[0] = 0x5A;
                     bytes[1] = 0xFF;
-                    bytes[2] = (Byte)0x02;   // VAD 
+                    bytes[2] = 0x02;   // VAD 
                     bytes[3] = 0xFF;
                     bytes[4] = 0x00;
                     bytes[5] = 0xFF;
@@ -932,7 +932,7 @@ namespace Config
                             richTBINFO.ResetText();
                             System.Threading.Thread.Sleep(500);
                             richTBINFO.Text = "##Wait pwm...";
-                            flag_send = (Byte)9;
+                            flag_send = 9;
                             time1_count = 0;
                             read_time_out = 20;
                             vFetchDriverParam();
@@ -943,7 +943,7 @@ namespace Config
                             {
                                 if (flag_data_type == 0)
                                 {
-                                    vSet_NFCwrbuf(bytes, (UInt16)send_long);
+                                    vSet_NFCwrbuf(bytes, send_long);
                                 }
                             }
                             else
@@ -957,7 +957,7 @@ namespace Config
                                     serialPort.Write(bytes, 0, send_long);
                                     // Serial voltage writes use code 14 and current writes 16. HID
                                     // uses 9 for both.
-                                    flag_send = (Byte)14;
+                                    flag_send = 14;
                                     read_time_out = 20;
                                 }
                             }
@@ -967,7 +967,7 @@ namespace Config
                         // even when nothing was written.
                         read_long = 9;
                         read_num_now = 0;
-                        command_byte = (Byte)0x02;
+                        command_byte = 0x02;
                     }
                 }
             }
@@ -1008,7 +1008,7 @@ namespace Config
 
                     bytes[0] = 0x5A;
                     bytes[1] = 0xFF;
-                    bytes[2] = (Byte)0x04;  // IAD 
+                    bytes[2] = 0x04;  // IAD 
                     bytes[3] = 0xFF;
                     bytes[4] = 0x00;
                     bytes[5] = 0xFF;
@@ -1070,7 +1070,7 @@ namespace Config
                             richTBINFO.ResetText();
                             System.Threading.Thread.Sleep(500);
                             richTBINFO.Text = "##Wait fading...";
-                            flag_send = (Byte)9;
+                            flag_send = 9;
                             read_time_out = 20;
                             vFetchDriverParam();
                         }
@@ -1080,7 +1080,7 @@ namespace Config
                             {
                                 if (flag_data_type == 0)
                                 {
-                                    vSet_NFCwrbuf(bytes, (UInt16)send_long);
+                                    vSet_NFCwrbuf(bytes, send_long);
                                 }
                             }
                             else
@@ -1092,7 +1092,7 @@ namespace Config
                                 if (flag_data_type == 0)
                                 {
                                     serialPort.Write(bytes, 0, send_long);
-                                    flag_send = (Byte)16;
+                                    flag_send = 16;
                                     read_time_out = 20;
                                 }
                             }
@@ -1101,7 +1101,7 @@ namespace Config
                         time1_count = 0;
                         read_long = 9;
                         read_num_now = 0;
-                        command_byte = (Byte)0x04;
+                        command_byte = 0x04;
                     }
                 }
             }

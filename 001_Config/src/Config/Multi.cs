@@ -56,7 +56,7 @@ namespace Config
             byte bCrc = 0, ii;
             // 15 bytes are sent: the 14 frame bytes plus the checksum in buf[14]. The rest of the
             // 30-byte buffer is never sent.
-            byte len = (byte)0x0f;
+            byte len = 0x0f;
             //清空日志
             ClearLog();
 
@@ -95,10 +95,10 @@ namespace Config
                         buf[8] = (byte)0X4C; buf[9] = (byte)0XFF;
                         buf[10] = (byte)0XFF; buf[11] = (byte)0XFF;
                         buf[12] = (byte)0X00; buf[13] = (byte)0XFF;
-                        bCrc = (byte)0;
+                        bCrc = 0;
                         // The checksum is the byte sum of buf[0..13], wrapping modulo 256, so 0xFF
                         // + 0x02 gives 0x01.
-                        for (ii = (byte)0; ii <= (byte)13; ii++)
+                        for (ii = 0; ii <= 13; ii++)
                         {
                             bCrc = (byte)(bCrc + buf[ii]);
                         }
@@ -137,13 +137,13 @@ namespace Config
         {
             byte[] buf = new byte[30];
             // This frame is 8 bytes and carries no checksum byte.
-            byte len = (byte)0x08;
+            byte len = 0x08;
             try
             {
-                buf[0] = (byte)0x5A; buf[1] = (byte)0xFF;
-                buf[2] = (byte)0x01; buf[3] = (byte)0xFF;
-                buf[4] = (byte)0x00; buf[5] = (byte)0xFF;
-                buf[6] = (byte)0x00; buf[7] = (byte)0xFF;
+                buf[0] = 0x5A; buf[1] = 0xFF;
+                buf[2] = 0x01; buf[3] = 0xFF;
+                buf[4] = 0x00; buf[5] = 0xFF;
+                buf[6] = 0x00; buf[7] = 0xFF;
                 // DiscardInBuffer throws if the port is closed. The empty catch below swallows
                 // that, and no failure is logged.
                 serialPort1.DiscardInBuffer();
