@@ -62,9 +62,9 @@ namespace Config
 			}
 			for (byte index = 1; index <= 14; index += 1)
 			{
-				if (this.byte_IP[index] > 100)
+				if (this.byte_IP[index] > BUCHANG_MAX)
 				{
-					this.byte_IP[index] = 100;
+					this.byte_IP[index] = BUCHANG_MAX;
 					result = false;
 				}
 				// Values below 70 become 80, not 70. This is a separate check, so a value first
